@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+
+
+namespace RalroTor
+    {
+    public partial class ucGroupUsers    
+        {
+
+        }
+    }
