@@ -1,10 +1,10 @@
 using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 
 using System.Resources;
 
-using AlreDexData;
+using TSLog21Data;
+using TSLog21;
 
 namespace AlreDex
 {

@@ -5,8 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using System.Resources;
+using TSLog21;
 
-using AlreDexData;
 
 namespace AlreDex
 {
@@ -16,14 +16,14 @@ namespace AlreDex
         /// Holds the object passed in, and is replaced by what ucBranchData.Get returns only when
         /// OK passes Check. After Cancel it stays as passed.
         /// </summary>
-        public AlreDexData.BRANCH B;
+        public TSLog21Data.BRANCH B;
 
         private ucBranch ucBranchData;
         private Button bOk;
         private Button bCancel;
         private IContainer components = null;
 
-        public BranchForm(AlreDexData.BRANCH B, ResourceManager locRM, List<string> usedNames, string groupLabel)
+        public BranchForm(TSLog21Data.BRANCH B, ResourceManager locRM, List<string> usedNames, string groupLabel)
         {
             InitializeComponent();
 

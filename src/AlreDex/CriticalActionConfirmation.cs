@@ -1,12 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Text;
 using System.Windows.Forms;
 
 using System.Resources;
 
-using AlreDexData;
 
 namespace AlreDex
 {

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace AlreDex
 {
-    public class DatabaseUpgrade : Form, AlreDexData.Database.DatabaseUpgradeProgressInterface
+    public class DatabaseUpgrade : Form, TSLog21Data.Database.DatabaseUpgradeProgressInterface
     {
         private ProgressBar pbCurrentProcess;
         private ProgressBar pbOveall;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using System.Resources;
 
-using AlreDexData;
 
 namespace AlreDex
 {
@@ -16,14 +15,14 @@ namespace AlreDex
         /// Holds the object passed in, and is replaced by what ucFridgeData.Get returns only when
         /// OK passes Check. After Cancel it stays as passed.
         /// </summary>
-        public AlreDexData.FRIDGE F;
+        public TSLog21Data.FRIDGE F;
 
         private ucFridge ucFridgeData;
         private Button bOk;
         private Button bCancel;
         private IContainer components = null;
 
-        public FridgeForm(AlreDexData.FRIDGE F, AlreDexData.Database data, ResourceManager locRM, List<string> usedNames, string sensorLabel, bool showProfiles)
+        public FridgeForm(TSLog21Data.FRIDGE F, TSLog21Data.Database data, ResourceManager locRM, List<string> usedNames, string sensorLabel, bool showProfiles)
         {
             InitializeComponent();
 

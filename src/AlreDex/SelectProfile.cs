@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
-using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
-using System.Xml.Serialization;
-using AlreDexData;
+using TSLog21Data;
 
 namespace AlreDex
 {

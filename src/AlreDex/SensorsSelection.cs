@@ -1,12 +1,8 @@
 using System;
 using System.ComponentModel;
-using System.Data;
-using System.Drawing;
-using System.Text;
 using System.Windows.Forms;
 using System.Resources;
 using System.Reflection;
-using System.Xml.Serialization;
 
 namespace AlreDex
 {

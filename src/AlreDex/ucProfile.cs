@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using AlreDexData;
+using TSLog21Data;
 
 namespace AlreDex
 {

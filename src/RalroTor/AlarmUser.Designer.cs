@@ -1,4 +1,3 @@
-using TSLog21Data;
 namespace RalroTor
 {
     partial class AlarmUser

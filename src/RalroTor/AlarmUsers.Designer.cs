@@ -1,7 +1,3 @@
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
-using TSLog21Data;
 
 namespace RalroTor
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using TSLog21Data;
 using System.Collections.Generic;
-using ZED;
 
 namespace RalroTor
     {

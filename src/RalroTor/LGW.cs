@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using TSLog21Data;
 using LoRaNode;
 using System.Collections.Generic;
 

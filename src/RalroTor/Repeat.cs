@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using TSLog21Data;
+using SHIFT = TSLog21Data.SHIFT;
 
 namespace RalroTor
 {

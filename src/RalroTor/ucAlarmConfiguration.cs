@@ -1,15 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Data;
-using System.Drawing;
-using System.Text;
 using System.Windows.Forms;
-using AlreDexData;
+using TSLog21Data;
 using JCS;
-using Telerik.WinControls;
-using ZedGraph;
-using WindowsFormsCalendar;
 
 namespace RalroTor
 {

@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using AlreDexData;
+using TSLog21Data;
+using SHIFT = TSLog21Data.SHIFT;
 using WindowsFormsCalendar;
 
 namespace RalroTor

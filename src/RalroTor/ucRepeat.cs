@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using TSLog21Data;
+using SHIFT = TSLog21Data.SHIFT;
 
 namespace RalroTor
 {

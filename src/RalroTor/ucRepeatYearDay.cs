@@ -2,7 +2,7 @@ namespace RalroTor
 {
     using System;
     using System.Windows.Forms;
-    using AlreDexData.SHIFT;
+    using TSLog21Data.SHIFT;
 
     public partial class ucRepeatYearDay : UserControl
     {

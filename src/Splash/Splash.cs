@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.ComponentModel;
 using System.Diagnostics;
 
 namespace Splash

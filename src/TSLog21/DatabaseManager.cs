@@ -1,12 +1,11 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
 
 using TSLog21Data;
+using AlreDex;
 
 namespace TSLog21
 {

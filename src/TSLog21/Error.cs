@@ -1,8 +1,4 @@
 using System;
-using System.ComponentModel;
-using System.Data;
-using System.Drawing;
-using System.Text;
 using System.Windows.Forms;
 using TSLog21Data;
 using System.Resources;

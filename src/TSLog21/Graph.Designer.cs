@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using System.ComponentModel;
-using System.Resources;
 
 namespace TSLog21 {
     partial class Graph {

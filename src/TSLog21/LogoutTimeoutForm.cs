@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using TSLog21Data;
-using LBL;
 
 namespace TSLog21 {
     public partial class LogoutTimeoutForm : Form {

@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using System.Data;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Telerik.Charting;
 using TSLog21Data;
 using System.Drawing.Drawing2D;
+using AlreDex;
 
 namespace TSLog21
 {

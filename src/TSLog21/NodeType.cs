@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Threading;
 using TSLog21Data;
+using AlreDex;
 
 namespace TSLog21
 {

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using TSLog21Data;
-using System.Security;
 using System.ComponentModel;
-using LBL;
 
 namespace TSLog21 {
     public partial class Nodes : Form {

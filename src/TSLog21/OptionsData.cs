@@ -17,6 +17,7 @@ namespace TSLog21
         public List<CHANGE> Changes;
 
         public enum DATABASEMODE { EDB, MYSQL };
+        public enum LANGUAGE { ITALIAN = 0, ENGLISH = 1 };
 
         private DATABASEMODE databaseMode;
         private string databaseType;

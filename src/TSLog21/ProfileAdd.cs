@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using TSLog21Data;
-using LBL;
 
 namespace TSLog21 {
     public partial class ProfileAdd : System.Windows.Forms.Form {

@@ -24,7 +24,7 @@ namespace TSLog21 {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ProfileForm));
             this.bOk = new System.Windows.Forms.Button();
             this.bCancel = new System.Windows.Forms.Button();
-            this.ucProfileData = new TSLog21.ucProfile();
+            this.ucProfileData = new AlreDex.ucProfile();
             this.SuspendLayout();
             // 
             // bOk
@@ -62,7 +62,7 @@ namespace TSLog21 {
             this.ResumeLayout(false);
         }
 
-        private TSLog21.ucProfile ucProfileData;
+        private AlreDex.ucProfile ucProfileData;
         private System.Windows.Forms.Button bOk;
         private System.Windows.Forms.Button bCancel;
     }

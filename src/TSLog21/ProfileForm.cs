@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Resources;
 using System.Windows.Forms;
 using TSLog21Data;
-using LBL;
 
 namespace TSLog21 {
     public partial class ProfileForm : Form {

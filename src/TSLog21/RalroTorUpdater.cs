@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
-using System.IO.Compression;
-using System.Net.Http.Headers;
 using System.Reflection;
 using System.Resources;
 using System.Threading;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
@@ -10,13 +9,8 @@ using System.Resources;
 using System.Threading;
 using TSLog21Data;
 using TSLog21.Library;
-using System.Text;
-using System.IO.Compression;
 using SECURITY;
-using WindowsFormsCalendar;
-using System.Drawing.Printing;
-using TSLog21.Visualizer;
-using Newtonsoft.Json;
+using AlreDex;
 
 namespace TSLog21
 {
@@ -40,7 +34,7 @@ namespace TSLog21
 
             LastCheck = DateTime.MinValue;
 
-            switch (optionsData.Language)
+            switch ((OptionsData.LANGUAGE)optionsData.Language)
             {
                 case OptionsData.LANGUAGE.ITALIAN:
                     Thread.CurrentThread.CurrentUICulture = new CultureInfo("it");

@@ -1,4 +1,3 @@
-using Telerik.WinControls.UI;
 
 namespace TSLog21 {
     public partial class TSLog21Main {

@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
-using System.Net.Http;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 
 using TSLog21Data;
-using BelviLia;
 
 
 namespace TSLog21

@@ -3,23 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Resources;
-using System.Text;
-using System.Management;
-using System.Net.Mail;
-using System.Net.Security;
-using System.Net.Http;
-using System.Net.Http.Headers;
-using System.Security.Cryptography.X509Certificates;
-using Renci.SshNet;
-using log4net;
-using Telerik.WinControls;
-using Telerik.WinControls.UI;
-using ZED;
-using LoRaNode;
 using RalroTor;
 using TSLog21Data;
-using Newtonsoft.Json.Linq;
 
 namespace TSLog21
 {

@@ -3,24 +3,9 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using LoRaNode;
-using Microsoft.Win32;
 using TSLog21Data;
-using EncodingLib;
-using TSLog21.Protocol;
-using TSLog21.Library;
-using System.Management;
-using IniFile;
-using log4net;
 using System.Drawing.Printing;
-using Telerik.WinControls;
-using Renci.SshNet;
-using System.Net.Http;
 using System.Windows.Forms.DataVisualization.Charting;
-using TSLog21.Library.Events;
-using TSLog21.Library.Reports;
-using WindowsFormsCalendar;
-using Console = System.Console;
-using ProtocolBase = TSLog21.Protocol.ProtocolBase;
 
 namespace TSLog21
 {

@@ -1,24 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 using System.IO;
 using TSLog21Data;
-using Telerik.WinControls.UI;
-using TablePrinter;
-using ToggleSwitch;
-using log4net;
-using System.Text;
-using Telerik.WinControls.UI.Docking;
-using Newtonsoft.Json;
-using System.Runtime.InteropServices.ComTypes;
-using LOG;
-using NATIONS_UNITES_V3_puis_V4_PDF;
-using System.IO.Compression;
-using LoRaNode;
-using ZED;
 
 namespace TSLog21
 {

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
-using System.Text;
-using System.Management;
 using TSLog21Data;
 using System.Drawing;
 using System.Drawing.Printing;

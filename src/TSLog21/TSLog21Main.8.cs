@@ -3,127 +3,18 @@ using System.IO;
 using System.Drawing;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Management;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing.Printing;
-using Microsoft.Win32;
 using System.Diagnostics;
-using log4net;
-using log4net.Appender;
-using log4net.Core;
-using log4net.Layout;
-using log4net.Repository.Hierarchy;
-using System.Resources;
-using System.Text;
-using System.Runtime.CompilerServices;
-using System.Security.Cryptography;
-using System.Text.RegularExpressions;
-using System.Net.Http;
-using System.Net.Http.Headers;
-using Renci.SshNet;
-using System.IO.Compression;
-using Twilio;
-using Twilio.Rest.Notify.V1.Service;
-using static Twilio.Rest.Verify.V2.Service.VerificationResource;
-using Newtonsoft.Json;
-using ZED;
-using LoRaNode;
 using SECURITY;
 using TSLog21Data;
 using TSLog21.Library;
-using TSLog21.Adaptors;
-using TSLog21.Firmware;
 using TSLog21.MySQLDump;
-using TSLog21.Messages;
-using LORA_NETWORKServer;
 
 namespace TSLog21
 {
     public partial class TSLog21Main : Form
     {
-
-        #region class fields
-
-        private System.ComponentModel.IContainer components;
-
-        private OptionsData optionsData;
-
-        private CONFIGURATION_SETTINGS_TSLOG21 configurationTSLog21;
-
-        private CONFIGURATION_SETTINGS_USER configurationUser;
-
-        private System.Resources.ResourceManager locRM;
-
-        private Security Protection;
-
-        private Database data;
-        #endregion
-        private System.Windows.Forms.TabControl tcMain;
-
-        private System.Windows.Forms.PrintDialog lbPrintDialog;
-        private System.Drawing.Printing.PrintDocument lbPrintDocument;
-        private System.Windows.Forms.PrintPreviewDialog lbPrintPreviewDialog;
-
-        private bool lbForceChange = false;
-        private int lbPrintPage = 0;
-        private int lbPrintTotalPages = 0;
-        private int lbPrintRow = 0;
-        private Rectangle lbBounds;
-        CONFIGURATION_SETTINGS_USER.SIGNATURE lbSignature;
-
-
-        private System.Windows.Forms.TextBox tbPassword;
-
-        private System.Windows.Forms.ComboBox cbUser;
-
-        private System.Windows.Forms.ErrorProvider epError;
-        public System.Windows.Forms.ComboBox cbADSBranch;
-        public System.Windows.Forms.DateTimePicker dtpADFTo;
-        public System.Windows.Forms.DateTimePicker dtpADFFrom;
-
-        private System.Windows.Forms.ListView lvLogBook;
-
-        private System.Windows.Forms.Button bLBPrint;
-
-        private System.Drawing.Printing.PrintDocument printDocument;
-
-        private int oldEvents = 0;
-        BindingList<EVENT> events;
-        private bool setupEvents = false;
-        CONFIGURATION_SETTINGS_USER.SIGNATURE evSignature;
-        private System.Windows.Forms.PrintDialog evPrintDialog;
-        private System.Drawing.Printing.PrintDocument evPrintDocument;
-        private System.Windows.Forms.PrintPreviewDialog evPrintPreviewDialog;
-        private int evPrintPage = 0;
-        private int evPrintTotalPages = 0;
-        private int evPrintRow = 0;
-        PrintAction evPrintAction;
-        private Rectangle evBounds;
-
-        // Licenses tab support
-
-
-        private System.Windows.Forms.Panel pLBLegendAudited;
-        private System.Windows.Forms.Button bShowHide;
-
-        private System.Windows.Forms.ListBox lbLicenses;
-
-        private TSLog21.Library.ucLicense ucLicense1;
-
-        private HashSet<TRACE.ACTION> traceActionsFilter;
-
-        private TextBox tbBuildBackupCommand;
-        private TabPage tpEvents;
-        private ImageList ilMain;
-        private ListView lvEvents;
-        private RadioButton rEventFilterNotViewed;
-        private RadioButton rEventFilterViewed;
-        public DateTimePicker dtpEventFilterTo;
-        public DateTimePicker dtpEventFilterFrom;
-        private System.Windows.Forms.Panel pEventViewed;
-        private System.Windows.Forms.Button bEventPrint;
-        private System.Windows.Forms.TextBox tbEventDescription;
 
         #region Print Logbook
         private bool lbPrint(System.Drawing.Printing.PrintPageEventArgs e, float t, float b)

@@ -1,6 +1,3 @@
-using System;
-using System.Windows.Forms.DataVisualization.Charting;
-using System.ComponentModel;
 
 namespace TSLog21
 {

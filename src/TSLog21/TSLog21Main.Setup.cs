@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
-using Zalnotec;
 using ZalnoTec;
 using TSLog21Data;
+using AlreDex;
 
 namespace TSLog21
 {

@@ -1,61 +1,25 @@
-using System;
-using System.Data;
-using System.Drawing;
-using System.Drawing.Printing;
 using System.Windows.Forms;
-using System.IO.Compression;
-using System.Text;
-using System.Data.Common;
-
-using System.ServiceProcess;
-
-using System.Threading;
-using System.Management;
-
-using Excel = Microsoft.Office.Interop.Excel;
-using Office = Microsoft.Office.Core;
-
-using MySql.Data.MySqlClient;
-
-using Telerik.WinControls.UI;
-
-using Com.Alternativevision.Gps4Win;
 
 
-using System.Xml.XPath;
-using CsvHelper;
-using System.Net.Mail;
-using Rss;
-
-using System.Xml.Serialization;
-
-using System.Net.Http;
-
-using System.Device.Location;
-
-using GeoCoordinatePortable;
 
 
-using Google.Maps;
-
-using Google.Maps.Geocoding;
 
 
-using RalroTor;
-using System.Security.Policy;
 
-using log4net;
-using log4net.Config;
 
-using System.Linq.Expressions;
 
-using System.Security.Cryptography;
 
-using Twilio.TwiML.Messaging;
-using TSEvent = TSLog21Data.TSEventData;
-using TSUser = TSLog21Data.TSUserProfileData;
-using System.Security.Cryptography.X509Certificates;
-using RalroTor.ucAlarmSenderSMSSkebbyView;
+
+
+
+
+
+
+
+
+
+
+
 
 
 

@@ -1,9 +1,6 @@
 using System;
 using System.Drawing;
-using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
-using System.Text;
 using System.Windows.Forms;
 using System.Globalization;
 using System.Resources;

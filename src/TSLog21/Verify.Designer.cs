@@ -1,5 +1,3 @@
-using System;
-using System.Drawing;
 
 namespace TSLog21
 {

@@ -1,9 +1,9 @@
 using System;
-using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using System.Resources;
 using TSLog21Data;
+using AlreDex;
 
 namespace TSLog21
 {

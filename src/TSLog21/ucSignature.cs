@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using System.Security;
 using TSLog21Data;
-using LBL;
 
 namespace TSLog21 {
     /// <summary>

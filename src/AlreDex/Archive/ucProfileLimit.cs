@@ -1,8 +1,7 @@
 using System;
 using System.Resources;
-using System.Text;
 using System.Windows.Forms;
-using AlreDexData;
+using TSLog21Data;
 
 namespace AlreDex.Archive
 {

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using AlreDexData;
+using TSLog21Data;
 
 namespace RalroTor.Alarms {
 	public partial class ucAlarmUserAlarms : UserControl {

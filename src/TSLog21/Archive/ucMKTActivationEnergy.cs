@@ -2,14 +2,12 @@
 
 using System;
 using System.Resources;
-using System.ComponentModel;
-using System.Windows.Forms;
 
 using TSLog21Data;
 
 #endregion
 
-namespace TSLog21.Archive {
+namespace AlreDex.Archive {
     public class ucMKTActivationEnergy : System.Windows.Forms.UserControl {
         #region Fields
         /// <summary>

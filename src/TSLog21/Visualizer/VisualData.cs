@@ -3,7 +3,6 @@ using System.IO;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 
-using ZalnoTec;
 
 namespace TSLog21.Visualizer {
     /// <summary>
