@@ -477,6 +477,8 @@ namespace TSLog21
 
         //  Register logged user
         data.user = user;
+        //  A session was opened, so the exit action chosen in Setup runs on quit
+        ProcessOnExit = true;
 
         cbUser.Enabled = false;
         tbPassword.Enabled = false;
