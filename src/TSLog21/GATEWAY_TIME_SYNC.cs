@@ -13,6 +13,8 @@ namespace TSLog21
     public class GATEWAY_TIME_SYNC
     {
         private static readonly TimeSpan INTERVAL = TimeSpan.FromDays(1);
+        // Command code, as the string table names it (strCommand_GW_SET_DATETIME)
+        private const string CMD_GW_SET_DATETIME = "GW_SET_DATETIME";
 
         private Database database;
 
@@ -30,7 +32,7 @@ namespace TSLog21
                     BindingList<ITEM> gateways = database.Items(typeof(GATEWAY));
                     foreach (GATEWAY gateway in gateways)
                     {
-                        COMMAND cmd = new COMMAND(COMMAND.CMD_GW_SET_DATETIME, gateway.Name, database.workstation, database.user);
+                        COMMAND cmd = new COMMAND(CMD_GW_SET_DATETIME, gateway.Name, database.workstation, database.user);
                         cmd.Status = COMMAND.STATUS.START;
                         if (database.Insert(cmd))
                             database.AddTrace(TRACE.ACTION.COMMAND_SENT, cmd.What, cmd.Destination, "");
