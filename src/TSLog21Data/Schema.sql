@@ -80,3 +80,53 @@ CREATE TABLE IF NOT EXISTS `LICENSE` (
 -- part 2: archive (branches, fridges, profiles, recordings, errors, nodes, gateways, events)
 
 -- part 3: alarms (alarm users, groups, masks, shifts)
+
+CREATE TABLE IF NOT EXISTS `ALARM_USER` (
+    `Id` INT AUTO_INCREMENT PRIMARY KEY,
+    `Hash` VARCHAR(64),
+    `Name` VARCHAR(255),
+    `Description` TEXT,
+    `EMail` TEXT,
+    `Phone` TEXT,
+    `Enabled` TINYINT(1),
+    `Deleted` TINYINT(1)
+);
+
+CREATE TABLE IF NOT EXISTS `ALARM_GROUP` (
+    `Id` INT AUTO_INCREMENT PRIMARY KEY,
+    `Hash` VARCHAR(64),
+    `Name` VARCHAR(255),
+    `Description` TEXT,
+    `Enabled` TINYINT(1),
+    `Deleted` TINYINT(1)
+);
+
+CREATE TABLE IF NOT EXISTS `ALARM_GROUP_USER` (
+    `Id` INT AUTO_INCREMENT PRIMARY KEY,
+    `Hash` VARCHAR(64),
+    `GId` INT,
+    `UId` INT,
+    UNIQUE KEY (`GId`, `UId`)
+);
+
+CREATE TABLE IF NOT EXISTS `ALARM_MUSK` (
+    `Id` INT AUTO_INCREMENT PRIMARY KEY,
+    `Hash` VARCHAR(64),
+    `Destination` INT,
+    `DestinationId` INT,
+    `Source` INT,
+    `SourceId` INT,
+    `SourceChannel` INT,
+    `Type` INT,
+    INDEX (`Destination`, `DestinationId`)
+);
+
+CREATE TABLE IF NOT EXISTS `ALARM_SHIFT` (
+    `Id` INT AUTO_INCREMENT PRIMARY KEY,
+    `Hash` VARCHAR(64),
+    `AUId` INT,
+    `Mode` INT,
+    `Type` INT,
+    `Data` LONGBLOB,
+    INDEX (`AUId`)
+);
