@@ -43,15 +43,21 @@ namespace TSLog21.Tests
                 week.Days[DayOfWeek.Tuesday] = true;
                 REPEAT.TIME_RANGE tr = new REPEAT.TIME_RANGE { From = new DateTime(2024, 1, 1, 9, 0, 0), To = new DateTime(2024, 1, 1, 13, 0, 0) };
                 week.TimeRanges.Add(tr.From.Ticks, tr);
-                ALARM_SHIFT shift = new ALARM_SHIFT { AUId = 7, Mode = ALARM_SHIFT.MODE.EXCLUDE, Type = ALARM_SHIFT.TYPE.WEEK_BY_DAY, Repeat = week };
+                ALARM_SHIFT shift = new ALARM_SHIFT { AUId = 7, Mode = ALARM_SHIFT.MODE.EXCLUDE, Repeat = week };
                 Assert.True(db.Data.Insert(shift));
 
                 ALARM_SHIFT stored = db.Data.AlarmUserShifts(7).Single();
                 Assert.True(stored.IsValid(VERSION.Last()));
+                Assert.Equal(ALARM_SHIFT.TYPE.WEEK_BY_DAY, stored.Type);
                 Assert.IsType<REPEAT_WEEK>(stored.Repeat);
                 Assert.Equal(week.Data, stored.Repeat.Data);
                 Assert.True(stored.Repeat.Inside(new DateTime(2024, 1, 2, 12, 59, 0)));
                 Assert.Empty(db.Data.AlarmUserShifts(8));
+
+                // An edit that changes the kind of rule changes the stored type with it.
+                stored.Repeat = new REPEAT_YEAR_DATE { Month = 2, Day = 29 };
+                Assert.True(db.Data.Update(stored));
+                Assert.Equal(ALARM_SHIFT.TYPE.YEAR, db.Data.AlarmUserShifts(7).Single().Type);
 
                 ALARM_MUSK musk = new ALARM_MUSK { Destination = ALARM_MUSK.DESTINATION.USER_FUNCTION, DestinationId = 7, Source = ALARM_MUSK.SOURCE.FRIDGE, SourceId = 3, SourceChannel = 1, Type = ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_NAN };
                 Assert.Equal(-1, musk.Id);
