@@ -50,7 +50,7 @@ namespace AlreDex
             this.tbAMax = new System.Windows.Forms.TextBox();
             this.lEnergy = new System.Windows.Forms.Label();
             this.tbAMin = new System.Windows.Forms.TextBox();
-            this.epError = new System.Windows.Forms.ErrorProvider(this.components);
+            this.epError = new TSLog21.Library.TabPageErrorProvider(this.components);
             this.tbHMin = new System.Windows.Forms.TextBox();
             this.tbHMax = new System.Windows.Forms.TextBox();
             this.lHMin = new System.Windows.Forms.Label();
@@ -487,7 +487,7 @@ namespace AlreDex
         private System.Windows.Forms.Label lMax;
         private System.Windows.Forms.Label lMin;
         private System.Windows.Forms.Label lAMin;
-        private System.Windows.Forms.ErrorProvider epError;
+        private TSLog21.Library.TabPageErrorProvider epError;
         private System.Windows.Forms.TextBox tbName;
         private System.Windows.Forms.TextBox tbRate;
         private System.Windows.Forms.TextBox tbMax;

@@ -252,7 +252,7 @@ namespace RalroTor
     private ToggleSwitch tsAlarmBatteryEnabled;
     private Label lAlarmExternalPowerEnabled;
     private ToggleSwitch tsAlarmExternalPowerEnabled;
-    private ErrorProvider epError;
+    private TSLog21.Library.TabPageErrorProvider epError;
     private Label lAlarmErrorEnabled;
     private ToggleSwitch tsAlarmErrorEnabled;
     private Label lAlarmNanEnabled;
@@ -331,7 +331,7 @@ namespace RalroTor
       this.tsAlarmBatteryEnabled = new JCS.ToggleSwitch();
       this.lAlarmExternalPowerEnabled = new System.Windows.Forms.Label();
       this.tsAlarmExternalPowerEnabled = new JCS.ToggleSwitch();
-      this.epError = new System.Windows.Forms.ErrorProvider(this.components);
+      this.epError = new TSLog21.Library.TabPageErrorProvider(this.components);
       this.lAlarmErrorEnabled = new System.Windows.Forms.Label();
       this.tsAlarmErrorEnabled = new JCS.ToggleSwitch();
       this.lAlarmNanEnabled = new System.Windows.Forms.Label();

@@ -300,7 +300,7 @@ namespace TSLog21
         private TabPage tpVisualData;
         private TabPage tpArchive;
         private TabPage tpSetup;
-        private ErrorProvider epError;
+        private TSLog21.Library.TabPageErrorProvider epError;
         private Label lWorkstation;
         private TextBox tbWorkstation;
         private TabPage tpLogbook;

@@ -361,7 +361,7 @@ namespace TSLog21
             this.dtpEventFilterFrom = new System.Windows.Forms.DateTimePicker();
             this.lEventFilterFrom = new System.Windows.Forms.Label();
             this.ilMain = new System.Windows.Forms.ImageList(this.components);
-            this.epError = new System.Windows.Forms.ErrorProvider(this.components);
+            this.epError = new TSLog21.Library.TabPageErrorProvider(this.components);
             this.printDocument = new System.Drawing.Printing.PrintDocument();
             this.printDialog = new System.Windows.Forms.PrintDialog();
             this.printPreviewDialog = new System.Windows.Forms.PrintPreviewDialog();
