@@ -6,6 +6,8 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Threading.Tasks;
+using System.Windows.Forms;
+using TSLog21Data;
 using ZED;
 
 namespace LoRaNode
@@ -174,5 +176,81 @@ namespace LoRaNode
         public Task getOrCreateDeviceProfile() { return Task.CompletedTask; }
         public Task getOrCreateApplication() { return Task.CompletedTask; }
         public Task deleteDevice(string uid) { return Task.CompletedTask; }
+    }
+
+    /// <summary>
+    /// Editor of a LoRa gateway: its name, and in its Data the address and password of its
+    /// network server and its frequency plan
+    /// </summary>
+    public class ucLGW : UserControl
+    {
+        private readonly TextBox tbName = new TextBox(), tbIPAddress = new TextBox(), tbPassword = new TextBox { UseSystemPasswordChar = true };
+        private readonly ComboBox cbFrequencyPlan = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+        private readonly ErrorProvider epError = new ErrorProvider();
+        private GATEWAY gateway;
+        private string oldName;
+        private LORAGW_CONFIGURATION oldConfiguration;
+
+        public ucLGW()
+        {
+            cbFrequencyPlan.Items.AddRange(LORAGW_CONFIGURATION.FrequencyPlans);
+            TableLayoutPanel table = new TableLayoutPanel { Dock = DockStyle.Top, ColumnCount = 2, AutoSize = true };
+            table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 120));
+            table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+            string[] labels = { "Name", "IP address", "Password", "Frequency plan" };
+            Control[] boxes = { tbName, tbIPAddress, tbPassword, cbFrequencyPlan };
+            for (int i = 0; i < boxes.Length; i++)
+            {
+                table.Controls.Add(new Label { Text = labels[i], AutoSize = true, Anchor = AnchorStyles.Left });
+                boxes[i].Dock = DockStyle.Fill;
+                table.Controls.Add(boxes[i]);
+            }
+            Controls.Add(table);
+        }
+
+        /// <summary>
+        /// Shows g (its Data decoded); db is not needed by this editor
+        /// </summary>
+        public void Set(GATEWAY g, Database db)
+        {
+            gateway = g;
+            oldConfiguration = new LORAGW_CONFIGURATION(g.Data);
+            tbName.Text = oldName = g.Name ?? "";
+            tbIPAddress.Text = oldConfiguration.IPAddress;
+            tbPassword.Text = oldConfiguration.Password;
+            cbFrequencyPlan.SelectedItem = oldConfiguration.FrequencyPlan;
+            if (cbFrequencyPlan.SelectedIndex < 0) cbFrequencyPlan.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// The gateway as edited; null while the name is empty or the address is not an IP address
+        /// </summary>
+        public GATEWAY Get()
+        {
+            string name = tbName.Text.Trim(), ip = tbIPAddress.Text.Trim();
+            bool ipValid = System.Net.IPAddress.TryParse(ip, out _);
+            epError.SetError(tbName, name.Length == 0 ? "The gateway needs a name" : "");
+            epError.SetError(tbIPAddress, ipValid ? "" : "Not an IP address");
+            if (name.Length == 0 || !ipValid) return null;
+            gateway.Name = name;
+            gateway.Data = new LORAGW_CONFIGURATION { IPAddress = ip, Password = tbPassword.Text, FrequencyPlan = (string)cbFrequencyPlan.SelectedItem }.Data;
+            return gateway;
+        }
+
+        /// <summary>
+        /// What Get changed since Set (a password is not written out)
+        /// </summary>
+        public List<CHANGE> Changes()
+        {
+            List<CHANGE> changes = new List<CHANGE>();
+            if (gateway == null) return changes;
+            LORAGW_CONFIGURATION c = new LORAGW_CONFIGURATION(gateway.Data);
+            string what = "Gateway " + oldName + " ";
+            if (gateway.Name != oldName) changes.Add(new CHANGE(what + "Name", oldName, gateway.Name));
+            if (c.IPAddress != oldConfiguration.IPAddress) changes.Add(new CHANGE(what + "IP address", oldConfiguration.IPAddress, c.IPAddress));
+            if (c.Password != oldConfiguration.Password) changes.Add(new CHANGE(what + "Password", "***", "***"));
+            if (c.FrequencyPlan != oldConfiguration.FrequencyPlan) changes.Add(new CHANGE(what + "Frequency plan", oldConfiguration.FrequencyPlan, c.FrequencyPlan));
+            return changes;
+        }
     }
 }

@@ -2,6 +2,9 @@
 // here): the node configuration kept in NODE.Data, in a byte layout of its own, and the editor of
 // an EAPL gateway.
 using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using TSLog21Data;
 
 namespace ZED
 {
@@ -84,6 +87,55 @@ namespace ZED
                     Hundredths.Put(data, o + 12, Limits[i].HystMin);
                 }
                 return data;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Editor of an EAPL gateway: its name, where its commands go
+    /// </summary>
+    public class ucEAPL : UserControl
+    {
+        private readonly TextBox tbName = new TextBox { Location = new System.Drawing.Point(90, 3), Width = 200 };
+        private readonly ErrorProvider epError = new ErrorProvider();
+        private GATEWAY gateway;
+        private string oldName;
+
+        public ucEAPL()
+        {
+            Controls.Add(new Label { Text = "Name", AutoSize = true, Location = new System.Drawing.Point(3, 6) });
+            Controls.Add(tbName);
+            Size = new System.Drawing.Size(310, 30);
+        }
+
+        public void Set(GATEWAY g)
+        {
+            gateway = g;
+            tbName.Text = oldName = g.Name ?? "";
+        }
+
+        /// <summary>
+        /// The gateway as edited; null while the name is empty
+        /// </summary>
+        public GATEWAY Get()
+        {
+            string name = tbName.Text.Trim();
+            epError.SetError(tbName, name.Length == 0 ? "The gateway needs a name" : "");
+            if (name.Length == 0) return null;
+            gateway.Name = name;
+            return gateway;
+        }
+
+        /// <summary>
+        /// What Get changed since Set
+        /// </summary>
+        public List<CHANGE> Changes
+        {
+            get
+            {
+                List<CHANGE> changes = new List<CHANGE>();
+                if (gateway != null && gateway.Name != oldName) changes.Add(new CHANGE("Gateway " + oldName + " Name", oldName, gateway.Name));
+                return changes;
             }
         }
     }
