@@ -119,8 +119,8 @@ namespace TSLog21
                     return;
                 }
             }
-            int rate = (int)nudRate.Value;
-            if (rate <= 0)
+            uint rate = (uint)nudRate.Value;
+            if (rate == 0)
             {
                 epError.SetError(nudRate, locRM.GetString("strRateNotValid"));
                 return;
