@@ -22,6 +22,7 @@ namespace TSLog21.Visualizer
         private Point LastRightMouseDown;
         private Point ButtonMouseDownLocation;
         private PropertyEditor propertyEditor;
+        private uint maxDelayMinutes;
 
         public delegate void MyDoubleClickHandler(object sender);
         public event MyDoubleClickHandler MyDoubleClick = null;
@@ -59,6 +60,7 @@ namespace TSLog21.Visualizer
         //*************************************************************************************************
         public void SetMaxDelay(uint DelayMinutes)
         {
+            maxDelayMinutes = DelayMinutes;
             if (liveUpdater != null)
                 liveUpdater.SetMaxDelay(DelayMinutes);
         }
@@ -282,6 +284,9 @@ namespace TSLog21.Visualizer
                 liveUpdater = null;
             }
             liveUpdater = new LiveUpdater(data.Clone());
+            // VisualViewForm sets the delay before the first updater exists; each new one gets it.
+            if (maxDelayMinutes > 0)
+                liveUpdater.SetMaxDelay(maxDelayMinutes);
             liveUpdater.ValueUpdated += liveUpdater_ValueUpdated;
             set(statusImages);
         }
