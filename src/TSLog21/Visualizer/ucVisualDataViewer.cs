@@ -72,7 +72,8 @@ namespace TSLog21.Visualizer
             foreach (VisualView VV in visualData.Views)
             {
                 ucVisualViewThumbnail T = new ucVisualViewThumbnail(VV, Thumbnail_ViewRequest);
-                T.Enter += Thumbnail_Enter;
+                // A click focuses the thumbnail. GotFocus, not Enter: Mono raises no Enter for it.
+                T.GotFocus += Thumbnail_GotFocus;
                 flpViews.Controls.Add(T);
             }
             UpdateEdit();
@@ -92,7 +93,7 @@ namespace TSLog21.Visualizer
             OnViewRequest(e);
         }
 
-        private void Thumbnail_Enter(object sender, EventArgs e)
+        private void Thumbnail_GotFocus(object sender, EventArgs e)
         {
             selected = (VisualView)((ucVisualViewThumbnail)sender).Tag;
             UpdateEdit();
