@@ -102,5 +102,153 @@ namespace TSLog21.Tests
                 Assert.Empty(db.Data.Verify(new TRACE(), true, true, from, to));
             }
         }
+
+        [Fact]
+        public void SettingsSavedInARowWithoutATypeAreFoundUnderTheirAliasTypes()
+        {
+            using (TestDb db = new TestDb())
+            {
+                // As the setup page saves a user's settings when the user has no row yet.
+                CONFIGURATION_SETTINGS_USER settings = CONFIGURATION_SETTINGS_USER.C4D(DateTime.Now, null);
+                settings.AlarmDays = 3;
+                settings.Signature.SignatureMode = CONFIGURATION_SETTINGS_USER.SIGNATURE.SIGNATURE_MODE.FIRST_AND_LAST_ACTIONS;
+                Assert.Equal(new[] { "AlarmDays", "Signature" }, settings.Changes().Select(c => c.What));
+                CONFIGURATION configuration = new CONFIGURATION();
+                configuration.Level = 7;
+                configuration.Data = settings.Data;
+                Assert.True(db.Data.Insert(configuration));
+
+                Assert.Null(db.Data.Configuration(CONFIGURATION.TYPE.USER, 8));
+                CONFIGURATION c = db.Data.Configuration(CONFIGURATION.TYPE.USER, 7);
+                CONFIGURATION_SETTINGS_USER read = CONFIGURATION_SETTINGS_USER.C4D(c.When, c.Data);
+                Assert.Equal(3, read.AlarmDays);
+                Assert.Equal(CONFIGURATION_SETTINGS_USER.SIGNATURE.SIGNATURE_MODE.FIRST_AND_LAST_PAGE, read.Signature.SignatureMode);
+                Assert.Empty(read.Changes());
+
+                // The application and workstation rows, made at start-up and read under other names.
+                CONFIGURATION application = new CONFIGURATION(CONFIGURATION.TYPE.application);
+                application.Data = new CONFIGURATION_SETTINGS_TSLOG21(DateTime.Now).Data;
+                db.Data.Insert(application);
+                CONFIGURATION station = new CONFIGURATION(CONFIGURATION.TYPE.application_for_workstation, 7);
+                station.Data = new CONFIGURATION_SETTINGS_WORKSTATION(DateTime.Now).Data;
+                db.Data.Insert(station);
+                Assert.Equal(application.Id, db.Data.Configuration(CONFIGURATION.TYPE.TSLOG21).Id);
+                c = db.Data.Configuration(CONFIGURATION.TYPE.WORKSTATION, 7);
+                Assert.Equal(station.Id, c.Id);
+
+                CONFIGURATION_SETTINGS_WORKSTATION ws = CONFIGURATION_SETTINGS_WORKSTATION.C4D(c.When, c.Data);
+                ws.LastUserName = "ONE";
+                c.Data = ws.Data;
+                Assert.True(db.Data.Update(c));
+                CHANGE change = ws.Changes().Single();
+                Assert.Equal("LastUserName", change.What);
+                Assert.Equal("ONE", change.NewValue);
+                c = db.Data.Configuration(CONFIGURATION.TYPE.TSLOG21_WORKSTATION, 7);
+                Assert.Equal("ONE", CONFIGURATION_SETTINGS_WORKSTATION.C4D(c.When, c.Data).LastUserName);
+                Assert.True(CONFIGURATION_SETTINGS_TSLOG21.C4D(DateTime.Now, new byte[] { 1, 2 }).Enableprofiles);
+            }
+        }
+
+        [Fact]
+        public void ABackupRestoredIntoAnEmptyDatabaseGivesTheSameRows()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "tslog21-backup-" + Guid.NewGuid().ToString("N") + ".sql");
+            try
+            {
+                using (TestDb source = new TestDb())
+                using (TestDb target = new TestDb())
+                {
+                    USER user = new USER { Login = "O'Brien \\ ;", FirstName = "two\nlines;", Signature = new byte[] { 0, 39, 92, 10, 255 }, Expiry = DateTime.Now };
+                    source.Data.Insert(user);
+                    source.Data.user = user;
+                    for (int i = 0; i < 150; i++) source.Data.AddTrace(TRACE.ACTION.UPDATED, "Row " + i, "a;", "b'");
+                    source.Data.Backup(file, null);
+
+                    double last = -1;
+                    target.Data.Restore(file, (p, s) => last = p);
+                    Assert.Equal(100, last);
+                    USER restored = target.Data.Users.Single();
+                    Assert.Equal(user.Login, restored.Login);
+                    Assert.Equal(user.FirstName, restored.FirstName);
+                    Assert.Equal(user.Signature, restored.Signature);
+                    Assert.True(restored.IsValid(VERSION.Last()));
+                    var traces = target.Data.Traces(DateTime.MinValue, DateTime.MaxValue, null, null, Database.AUDIT_MODE.ALL);
+                    Assert.Equal(source.Data.Traces(DateTime.MinValue, DateTime.MaxValue, null, null, Database.AUDIT_MODE.ALL).Select(t => t.Id + t.What + t.Hash), traces.Select(t => t.Id + t.What + t.Hash));
+                    Assert.Empty(target.Data.Verify(new TRACE(), true, true, DateTime.MinValue, DateTime.MaxValue));
+                    Assert.False(target.Data.UpgradeDatabaseRequired());
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void TheConnectionTestGivesTheServersErrorTextForAWrongPassword()
+        {
+            using (TestDb db = new TestDb())
+            {
+                Assert.Equal("", new DatabaseMySql().TestDatabase(db.ConnectionString));
+                string wrong = DatabaseMySql.BuildConnectionString("REMOTE", TestDb.Server, TestDb.Port, TestDb.User, "wrong");
+                Database data = new DatabaseMySql(wrong);
+                Assert.Contains("Access denied", data.TestDatabase());
+                Assert.False(data.Connect());
+            }
+        }
+
+        [Fact]
+        public void EveryLevelAUserCanBeGivenOpensTabsAtLoginAndComesBackFromItsName()
+        {
+            foreach (USER.LEVEL level in new[] { USER.LEVEL.USER, USER.LEVEL.READER, USER.LEVEL.CHECKOUT, USER.LEVEL.WRITER,
+                USER.LEVEL.ADMINISTRATOR, USER.LEVEL.SUPERADMINISTRATOR, USER.LEVEL.SYSTEM })
+            {
+                Assert.NotEqual(USER.LEVEL.NONE, USER.TabLevel(level));
+                Assert.Equal(level, USER.Level4String(USER.String4Level(level, null), null));
+            }
+            Assert.Equal(USER.LEVEL.NONE, USER.TabLevel(USER.LEVEL.NONE));
+        }
+
+        [Fact]
+        public void AUsersPermissionsAreReplacedAndLimitHimToTheirFridges()
+        {
+            using (TestDb db = new TestDb())
+            {
+                USER user = new USER { Login = "ONE" };
+                db.Data.Insert(user);
+                BRANCH b = new BRANCH { Name = "B" };
+                FRIDGE f1 = new FRIDGE { Name = "F1" }, f2 = new FRIDGE { Name = "F2" };
+                Assert.True(user.Permitted(db.Data.Permissions(user), b, f2));
+
+                // As the user panel adds them, before the new user has its login.
+                BindingList<PERMISSION> permissions = new BindingList<PERMISSION> { PERMISSION.Encode(null, "B", "F1"), PERMISSION.Encode(null, "B", "F9") };
+                db.Data.UpdatePermissions(user, permissions);
+                db.Data.UpdatePermissions(user, new BindingList<PERMISSION> { permissions[0] });
+                BindingList<PERMISSION> stored = db.Data.Permissions(user);
+                Assert.Equal("F1", stored.Single().Fridge);
+                Assert.True(user.Permitted(stored, b, f1));
+                Assert.False(user.Permitted(stored, b, f2));
+                Assert.True(user.Permitted(stored, b, new BindingList<FRIDGE> { f2, f1 }));
+                Assert.False(user.Permitted(stored, new BRANCH { Name = "C" }, new BindingList<FRIDGE> { f1 }));
+                Assert.True(user.Permitted(stored[0], "B ", " F1"));
+                Assert.Empty(db.Data.Permissions(new USER { Login = "TWO" }));
+            }
+        }
+
+        [Fact]
+        public void AMissingTableIsFoundAndCreatedByTheUpgrade()
+        {
+            using (TestDb db = new TestDb())
+            {
+                db.Sql("DROP TABLE `LICENSE`");
+                Assert.True(db.Data.UpgradeDatabaseRequired());
+                Database.StringLogHandler log = new Database.StringLogHandler();
+                db.Data.Log += new Database.LogHandler(log.LogHandler);
+                db.Data.UpgradeDatabase(null);
+                Assert.Contains("`LICENSE`", log.ToString());
+                Assert.False(db.Data.UpgradeDatabaseRequired());
+                Assert.Empty(db.Data.Items(typeof(LICENSE)));
+            }
+        }
     }
 }

@@ -491,7 +491,7 @@ namespace TSLog21
         int tabCount = tcMain.TabPages.Count;
         //  Removing tab pages does not call event tabpage selection
         for (int i = 1; i < tabCount; i++) tcMain.TabPages.RemoveAt(1);
-        switch (data.user.Level)
+        switch (USER.TabLevel(data.user.Level))
         {
           case TSLog21Data.USER.LEVEL.USER_LOGBOOK:
             tcMain.TabPages.Add(tpLogbook);
