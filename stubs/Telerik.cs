@@ -90,7 +90,7 @@ namespace Telerik.WinControls.UI
         public DateTime Maximum { get; set; }
     }
 
-    public class ChartSeries : RadElement
+    public class ChartSeries
     {
         internal readonly LegendItemElement legend;
 
