@@ -1,7 +1,7 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Threading;
-using System.Windows.Forms;
 using TSLog21.Visualizer;
 using TSLog21Data;
 using Xunit;
@@ -10,13 +10,25 @@ namespace TSLog21.Tests
 {
     public class LiveUpdaterTests
     {
-        static void Pump(Func<bool> until, int milliseconds)
+        /// <summary>
+        /// The UI thread's context as the test runs it: what is posted waits in Posted until the
+        /// test thread runs it (Mono's WinForms queue is not reliable across xunit's threads).
+        /// </summary>
+        class UiContext : SynchronizationContext
         {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (!until() && DateTime.Now < end)
+            public readonly BlockingCollection<Action> Posted = new BlockingCollection<Action>();
+
+            public override void Post(SendOrPostCallback d, object state)
             {
-                Application.DoEvents();
-                Thread.Sleep(20);
+                Posted.Add(() => d(state));
+            }
+
+            public void Run(Func<bool> until, int milliseconds)
+            {
+                DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+                Action a;
+                while (!until() && Posted.TryTake(out a, Math.Max(0, (int)(end - DateTime.Now).TotalMilliseconds)))
+                    a();
             }
         }
 
@@ -45,7 +57,8 @@ namespace TSLog21.Tests
 
                 // The updater is made on the UI thread, as ucVisualView.set does.
                 SynchronizationContext previous = SynchronizationContext.Current;
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                UiContext ui = new UiContext();
+                SynchronizationContext.SetSynchronizationContext(ui);
                 List<KeyValuePair<int, RECORDING>> values = new List<KeyValuePair<int, RECORDING>>();
                 int uiThread = Thread.CurrentThread.ManagedThreadId;
                 bool onUiThread = true;
@@ -61,10 +74,10 @@ namespace TSLog21.Tests
                         updater.Add(watched.Id);
                         updater.Enabled = true;
                         updater.Check();
-                        Pump(() => values.Count > 0, 10000);
+                        ui.Run(() => values.Count > 0, 10000);
                         // A second poll finds nothing new.
                         updater.Check();
-                        Pump(() => false, 500);
+                        ui.Run(() => false, 500);
                     }
                 }
                 finally
