@@ -1,0 +1,179 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Resources;
+using System.Runtime.Serialization;
+using System.Threading;
+using System.Windows.Forms;
+using TSLog21Data;
+using Xunit;
+
+namespace TSLog21.Tests
+{
+    /// <summary>
+    /// The main form behind the registration check, on a fresh test database and a throw-away
+    /// folder. Its constructor is not run: the fields it sets after the check are set here as it
+    /// sets them (options, strings, configurations, this PC's workstation, the login list).
+    /// Usage, in a class marked [Collection("MainForm")] (main-form tests answer dialogs, so they
+    /// do not run side by side):
+    ///   using (MainForm m = new MainForm())
+    ///   {
+    ///       m.AddUser("ann", "Secret#1", USER.LEVEL.ADMINISTRATOR);  // and lists it at login
+    ///       m.Get&lt;ComboBox&gt;("cbUser").Text = "ann"; m.Get&lt;TextBox&gt;("tbPassword").Text = "Secret#1";
+    ///       m.Click("bEnter");                        // runs bEnter_Click(null, EventArgs.Empty)
+    ///       m.Call("FillUsers");                      // any private method by name
+    ///       MainForm.Answer(f => f.DialogResult = DialogResult.Yes);  // before the call that opens it
+    ///       m.Click("bUDelete");
+    ///   }
+    /// Answer(f => ...) answers the next modal form (MessageBox included: under Mono it is an
+    /// internal Form) once it is shown: fill its fields, set DialogResult or click a button.
+    /// Dispose disposes the form, stops the idle timer and drops the database and the folder.
+    /// </summary>
+    public sealed class MainForm : IDisposable
+    {
+        public readonly TestDb Db = new TestDb();
+        public readonly TSLog21Main Form;
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "tslog21-main-" + Path.GetRandomFileName());
+        public Database Data => Db.Data;
+
+        public MainForm()
+        {
+            Form = (TSLog21Main)FormatterServices.GetUninitializedObject(typeof(TSLog21Main));
+            typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(Form, null);
+
+            Zalnotec.CommonApplicationData cad = (Zalnotec.CommonApplicationData)FormatterServices.GetUninitializedObject(typeof(Zalnotec.CommonApplicationData));
+            typeof(Zalnotec.CommonApplicationData).GetField("path", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(cad, Folder);
+            Directory.CreateDirectory(Folder);
+            OptionsData options = new OptionsData(cad);
+            options.DatabasePassword = TestDb.Password;
+            options.RalroTorCoreUpdaterLastVersion = Form.ProductVersion;
+            options.Changes.Clear();
+            Set("args", new string[0]);
+            Set("commonApplicationData", cad);
+            Set("optionsData", options);
+            Set("LastCheck", DateTime.MinValue);
+            Set("locRM", new ResourceManager("TSLog21.Strings", typeof(TSLog21Main).Assembly));
+            Call("InitializeComponent");
+            Get<Label>("lConnection").Text = string.Empty;
+            TabControl tcMain = Get<TabControl>("tcMain");
+            while (tcMain.TabPages.Count > 1)
+                tcMain.TabPages.RemoveAt(1);
+            Set("data", Data);
+
+            CONFIGURATION_SETTINGS_TSLOG21 tslog21 = new CONFIGURATION_SETTINGS_TSLOG21(DateTime.Now);
+            Data.Insert(new CONFIGURATION(CONFIGURATION.TYPE.application) { Data = tslog21.Data });
+            CONFIGURATION config = Data.Configuration(CONFIGURATION.TYPE.application);
+            Set("configurationTSLog21", tslog21 = CONFIGURATION_SETTINGS_TSLOG21.C4D(config.When, config.Data));
+            if (!tslog21.Enableprofiles) Get<TabControl>("tcData").TabPages.Remove(Get<TabPage>("tpProfile"));
+            Call("LoadTSLog21Setup");
+
+            WORKSTATION workstation = new WORKSTATION { Name = "INSTALL WORKSTATION", When = DateTime.Now, Type = WORKSTATION.TYPE.MONITORING_REMOTE_CLIENT, Enabled = true };
+            Data.Insert(workstation);
+            Data.workstation = workstation;
+            Get<TextBox>("tbWorkstation").Text = workstation.Name;
+            Get<TextBox>("tbSetupWorkstation").Text = workstation.Name;
+            Get<TextBox>("tbSetupWorkstation").Tag = workstation;
+            CONFIGURATION_SETTINGS_WORKSTATION settings = new CONFIGURATION_SETTINGS_WORKSTATION(DateTime.Now) { RootFolder = Folder };
+            Data.Insert(new CONFIGURATION(CONFIGURATION.TYPE.application_for_workstation, workstation.Id) { Data = settings.Data });
+            config = Data.Configuration(CONFIGURATION.TYPE.application_for_workstation, workstation.Id);
+            Set("configurationWorkstation", CONFIGURATION_SETTINGS_WORKSTATION.C4D(config.When, config.Data));
+            Call("LoadWorkstationSetup");
+            Data.Insert(new PROFILE { Name = "INSTALL PROFILE" });
+        }
+
+        /// <summary>
+        /// Stores an enabled user and lists the enabled users in cbUser, as the start does.
+        /// </summary>
+        public USER AddUser(string login, string password, USER.LEVEL level)
+        {
+            USER user = new USER { Login = login, FirstName = login, LastName = login, Level = level, Enabled = true, Expiry = DateTime.Now.AddDays(30), Password = USER.HashPassword(password) };
+            Assert.True(Data.Insert(user));
+            ComboBox cbUser = Get<ComboBox>("cbUser");
+            cbUser.Items.Clear();
+            foreach (USER u in Data.Users.Where(u => u.Enabled))
+                cbUser.Items.Add(u);
+            return user;
+        }
+
+        /// <summary>
+        /// Logs in through bEnter_Click; true when the session opened.
+        /// </summary>
+        public bool Login(string login, string password)
+        {
+            Get<ComboBox>("cbUser").Text = login;
+            Get<TextBox>("tbPassword").Text = password;
+            Click("bEnter");
+            return Data.user != null;
+        }
+
+        static FieldInfo Field(string name)
+        {
+            return typeof(TSLog21Main).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+        }
+
+        public T Get<T>(string field) => (T)Field(field).GetValue(Form);
+
+        public void Set(string field, object value) => Field(field).SetValue(Form, value);
+
+        public object Call(string method, params object[] args)
+        {
+            try
+            {
+                return typeof(TSLog21Main).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(Form, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        /// <summary>
+        /// Runs the handler name + "_Click" as a click does.
+        /// </summary>
+        public void Click(string control) => Call(control + "_Click", null, EventArgs.Empty);
+
+        /// <summary>
+        /// The traces whose text holds what.
+        /// </summary>
+        public TRACE[] Traces(TRACE.ACTION action, string what = "")
+        {
+            return Data.Items(typeof(TRACE)).Cast<TRACE>().Where(t => t.Action == action && t.What.Contains(what)).ToArray();
+        }
+
+        /// <summary>
+        /// Answers the next modal form opened on this thread: answer gets it once it is shown.
+        /// </summary>
+        public static void Answer(Action<Form> answer)
+        {
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !f.InvokeRequired && !before.Contains(f));
+                if (dialog == null) return;
+                timer.Dispose();
+                answer(dialog);
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            FieldInfo idle = Field("IdleTimer");
+            ((System.Windows.Forms.Timer)idle.GetValue(null))?.Dispose();
+            idle.SetValue(null, null);
+            Call("gatewayTimeSyncHalt");
+            Form.Dispose();
+            Db.Dispose();
+            try { Directory.Delete(Folder, true); }
+            catch (Exception) { }
+        }
+    }
+
+    [CollectionDefinition("MainForm", DisableParallelization = true)]
+    public class MainFormCollection
+    {
+    }
+}
