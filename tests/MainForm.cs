@@ -17,19 +17,21 @@ namespace TSLog21.Tests
     /// folder. Its constructor is not run: the fields it sets after the check are set here as it
     /// sets them (options, strings, configurations, this PC's workstation, the login list).
     /// Usage, in a class marked [Collection("MainForm")] (main-form tests answer dialogs, so they
-    /// do not run side by side):
+    /// run alone):
     ///   using (MainForm m = new MainForm())
     ///   {
-    ///       m.AddUser("ann", "Secret#1", USER.LEVEL.ADMINISTRATOR);  // and lists it at login
-    ///       m.Get&lt;ComboBox&gt;("cbUser").Text = "ann"; m.Get&lt;TextBox&gt;("tbPassword").Text = "Secret#1";
-    ///       m.Click("bEnter");                        // runs bEnter_Click(null, EventArgs.Empty)
-    ///       m.Call("FillUsers");                      // any private method by name
-    ///       MainForm.Answer(f => f.DialogResult = DialogResult.Yes);  // before the call that opens it
-    ///       m.Click("bUDelete");
+    ///       m.AddUser("ann", "Secret#1", USER.LEVEL.ADMINISTRATOR);  // stored and listed at login
+    ///       Assert.True(m.Login("ann", "Secret#1"));  // cbUser, tbPassword, then bEnter_Click
+    ///       m.Get&lt;ListView&gt;("lvUsers");              // any field by name (Set to write one)
+    ///       m.Call("FillUsers");                      // any method by name
+    ///       MainForm.Answer(f => { MainForm.Find&lt;TextBox&gt;(f, "tbName").Text = "PC2"; MainForm.Press(f, "bOk"); });
+    ///       m.Click("bWAdd");                         // bWAdd_Click(null, EventArgs.Empty)
     ///   }
-    /// Answer(f => ...) answers the next modal form (MessageBox included: under Mono it is an
-    /// internal Form) once it is shown: fill its fields, set DialogResult or click a button.
-    /// Dispose disposes the form, stops the idle timer and drops the database and the folder.
+    /// Answer is set up before the call that opens the dialog; an answer that leads to a further
+    /// dialog sets up that one's Answer first. It also answers a MessageBox (under Mono an internal Form: set its DialogResult). A handler
+    /// that calls Application.Exit leaves a quit message that would end the next dialog at once:
+    /// Call drains it. Dispose stops the idle timer and the clock sync, disposes the form and
+    /// drops the database and the folder.
     /// </summary>
     public sealed class MainForm : IDisposable
     {
@@ -90,11 +92,16 @@ namespace TSLog21.Tests
         {
             USER user = new USER { Login = login, FirstName = login, LastName = login, Level = level, Enabled = true, Expiry = DateTime.Now.AddDays(30), Password = USER.HashPassword(password) };
             Assert.True(Data.Insert(user));
+            ListUsers();
+            return user;
+        }
+
+        public void ListUsers()
+        {
             ComboBox cbUser = Get<ComboBox>("cbUser");
             cbUser.Items.Clear();
             foreach (USER u in Data.Users.Where(u => u.Enabled))
                 cbUser.Items.Add(u);
-            return user;
         }
 
         /// <summary>
@@ -127,6 +134,11 @@ namespace TSLog21.Tests
             {
                 throw e.InnerException;
             }
+            finally
+            {
+                // Takes the quit message Application.Exit leaves, which would end the next dialog.
+                Application.DoEvents();
+            }
         }
 
         /// <summary>
@@ -141,6 +153,16 @@ namespace TSLog21.Tests
         {
             return Data.Items(typeof(TRACE)).Cast<TRACE>().Where(t => t.Action == action && t.What.Contains(what)).ToArray();
         }
+
+        /// <summary>
+        /// A control of a dialog (or of the form) by name.
+        /// </summary>
+        public static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true)[0];
+
+        /// <summary>
+        /// Clicks a dialog's button by name.
+        /// </summary>
+        public static void Press(Form dialog, string button) => Find<Button>(dialog, button).PerformClick();
 
         /// <summary>
         /// Answers the next modal form opened on this thread: answer gets it once it is shown.
