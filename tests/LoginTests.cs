@@ -113,6 +113,87 @@ namespace TSLog21.Tests
             }
         }
 
+        static void Pump(Func<bool> until)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!until() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        [Fact]
+        public void ClosingAfterALoginRunsTheChosenExitActionBackupAndQuitBatch()
+        {
+            using (MainForm m = new MainForm())
+            {
+                string batch = Path.Combine(m.Folder, "quit.sh");
+                File.WriteAllText(batch, "#!/bin/sh\ntouch \"" + m.Folder + "/quit.done\"\n");
+                System.Diagnostics.Process.Start("chmod", "+x " + batch).WaitForExit();
+                m.Get<TextBox>("tbQuitBatch").Text = batch;
+                m.Get<RadioButton>("rAsk").Checked = true;
+                string backups = m.Get<OptionsData>("optionsData").BackupPath;
+                FormClosingEventArgs closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+
+                // No session, no exit action.
+                m.Call("TSLog21Main_FormClosing", m.Form, closing);
+                Assert.Empty(Directory.GetFiles(backups));
+
+                m.AddUser("ann", "Secret#1", USER.LEVEL.ADMINISTRATOR);
+                Assert.True(m.Login("ann", "Secret#1"));
+                MainForm.Answer(f =>
+                {
+                    MainForm.Answer(done => done.DialogResult = DialogResult.OK);
+                    f.DialogResult = DialogResult.Yes;
+                });
+                m.Call("TSLog21Main_FormClosing", m.Form, closing);
+                Assert.Single(Directory.GetFiles(backups, "*.sql"));
+                Pump(() => File.Exists(Path.Combine(m.Folder, "quit.done")));
+                Assert.True(File.Exists(Path.Combine(m.Folder, "quit.done")));
+
+                m.Call("TSLog21Main_FormClosed", m.Form, new FormClosedEventArgs(CloseReason.UserClosing));
+                Assert.Single(m.Traces(TRACE.ACTION.END_OF_PROGRAM));
+            }
+        }
+
+        [Fact]
+        public void IdleTimeAsksForThePasswordAndEndsTheProgramWithoutIt()
+        {
+            using (MainForm m = new MainForm())
+            {
+                m.AddUser("ann", "Secret#1", USER.LEVEL.ADMINISTRATOR);
+                Assert.True(m.Login("ann", "Secret#1"));
+                System.Windows.Forms.Timer idle = m.Get<System.Windows.Forms.Timer>("IdleTimer");
+                Assert.True(idle.Enabled);
+                Assert.Equal(60000 * m.Get<CONFIGURATION_SETTINGS_TSLOG21>("configurationTSLog21").LogoutTimeout, idle.Interval);
+
+                // The minutes are made short; the user comes back with the password.
+                bool answered = false;
+                MainForm.Answer(f =>
+                {
+                    Assert.IsType<LogoutTimeoutForm>(f);
+                    MainForm.Find<TextBox>(f, "tbPassword").Text = "Wrong#1";
+                    MainForm.Press(f, "bOk");
+                    Assert.True(f.Visible);
+                    MainForm.Find<TextBox>(f, "tbPassword").Text = "Secret#1";
+                    MainForm.Press(f, "bOk");
+                    answered = true;
+                });
+                idle.Interval = 100;
+                Pump(() => answered && !idle.Enabled);
+                Assert.True(answered);
+                Assert.Empty(m.Traces(TRACE.ACTION.EXIT));
+
+                // Nobody comes back.
+                answered = false;
+                MainForm.Answer(f => { f.DialogResult = DialogResult.Cancel; answered = true; });
+                idle.Start();
+                Pump(() => answered && m.Traces(TRACE.ACTION.EXIT).Length > 0);
+                Assert.Single(m.Traces(TRACE.ACTION.EXIT, "Logout due to idle state"));
+            }
+        }
+
         [Fact]
         public void ShowHideUnmasksThePasswordAndMasksItAgain()
         {
