@@ -439,6 +439,7 @@ namespace TSLog21
 
                 licence = new SECURITY.LICENSE_CLIENT(tbLicenceAddress.Text, null);
                 if (licence == null) return; 
+                licence.Port = optionsData.LicenseServerPort;
 
                 // The port shown comes from optionsData, because the dialog has no licence port
                 // box.
