@@ -222,7 +222,7 @@ namespace TSLog21
 
       // search for branch
       BRANCH branch=null;
-      foreach (BRANCH b in data.Branches) if (b.Name == e.visualSensor.Branch)
+      foreach (BRANCH b in cbADSBranch.Items) if (b.Name == e.visualSensor.Branch)
         {
           branch = b;
           break;
