@@ -299,5 +299,130 @@ namespace TSLog21.Tests
                 Close(form);
             }
         }
+
+        [Fact]
+        public void EventsOfTheRangeShowTheUnviewedBadgeFilterAndPrint()
+        {
+            using (MainForm m = new MainForm())
+            {
+                m.AddUser("ann", "Secret#1", USER.LEVEL.ADMINISTRATOR);
+                Assert.True(m.Login("ann", "Secret#1"));
+                Assert.Equal(-1, m.Get<TabPage>("tpEvents").ImageIndex);
+                EVENT[] events =
+                {
+                    new EVENT { When = DateTime.Now.AddDays(-10), Source = "Fridge 1", Description = "Too old" },
+                    new EVENT { When = DateTime.Now.AddHours(-3), Source = "Fridge 1", Description = "Too warm" },
+                    new EVENT { When = DateTime.Now.AddHours(-2), Source = "Fridge 2", Description = "No data", Viewer = "Ann Smith", ViewedOn = DateTime.Now },
+                    new EVENT { When = DateTime.Now.AddHours(-1), Source = "Fridge 2", Description = "Too cold" },
+                };
+                foreach (EVENT e in events)
+                    Assert.True(m.Data.Insert(e));
+                m.Get<DateTimePicker>("dtpEventFilterTo").Value = DateTime.Now;
+
+                m.Click("bEventsUpdate");
+                ListView lvEvents = m.Get<ListView>("lvEvents");
+                Func<string[]> shown = () => lvEvents.Items.Cast<ListViewItem>().Select(i => ((EVENT)i.Tag).Description).ToArray();
+                Assert.Equal(new[] { "Too warm", "Too cold" }, shown());
+                Assert.Equal(0, m.Get<TabPage>("tpEvents").ImageIndex);
+                Assert.Single(m.Get<ImageList>("ilMain").Images);
+                m.Get<RadioButton>("rEventFilterViewed").Checked = true;
+                Assert.Equal(new[] { "No data" }, shown());
+                m.Get<RadioButton>("rEventFilterAll").Checked = true;
+                Assert.Equal(new[] { "Too warm", "No data", "Too cold" }, shown());
+                Select(lvEvents, 1);
+                Assert.Equal("No data", m.Get<TextBox>("tbEventDescription").Text);
+
+                // The printout of the list: one page, then more once the list is longer.
+                Print(m, "bEventPrint");
+                PrintDocument document = m.Get<PrintDocument>("evPrintDocument");
+                Assert.Equal(1, Pages(document));
+                for (int i = 0; i < 60; i++)
+                    Assert.True(m.Data.Insert(new EVENT { When = DateTime.Now.AddMinutes(-30 - i), Source = "Fridge 3", Description = "Event " + i }));
+                m.Click("bEventsUpdate");
+                int pages = Pages(document);
+                Assert.True(pages > 1);
+                Assert.Equal(pages - 1, m.Get<int>("evPrintPage"));
+                Assert.Equal(63, m.Get<int>("evPrintRow"));
+
+                // Once all are viewed the badge goes.
+                m.Db.Sql("UPDATE `EVENT` SET `Viewer` = 'Ann Smith'");
+                m.Click("bEventsUpdate");
+                Assert.Equal(-1, m.Get<TabPage>("tpEvents").ImageIndex);
+            }
+        }
+
+        [Fact]
+        public void AnAuditorAuditsTraceRowsAndPrintsTheAuditTrail()
+        {
+            using (MainForm m = new MainForm())
+            {
+                for (int i = 0; i < 60; i++)
+                    m.Data.AddTrace(TRACE.ACTION.UPDATED, "Change " + i, "a", "b");
+                m.AddUser("bob", "Secret#2", USER.LEVEL.CHECKOUT);
+                Assert.True(m.Login("bob", "Secret#2"));
+                ListView lvLogBook = m.Get<ListView>("lvLogBook");
+                Func<string[]> shown = () => lvLogBook.Items.Cast<ListViewItem>().Select(i => i.SubItems[4].Text).ToArray();
+                int all = lvLogBook.Items.Count;
+                Assert.Contains("Change 59", shown());
+
+                // Two rows audited leave the list of rows not audited, and stay audited.
+                Select(lvLogBook, Array.IndexOf(shown(), "Change 0"), Array.IndexOf(shown(), "Change 1"));
+                m.Click("bLBAudit");
+                Assert.Equal(all - 2, lvLogBook.Items.Count);
+                m.Get<RadioButton>("rLBAudited").Checked = true;
+                Assert.Equal(new[] { "Change 0", "Change 1" }, shown());
+                Assert.Equal(2, m.Data.Traces(DateTime.MinValue, DateTime.MaxValue, null, null, Database.AUDIT_MODE.AUDITED).Count);
+                // An audit is the program's own change: the tamper check still finds the rows sound.
+                Assert.Empty(m.Data.Verify(new TRACE(), true, true, DateTime.MinValue, DateTime.MaxValue));
+
+                m.Get<RadioButton>("rLBAll").Checked = true;
+                Print(m, "bLBPrint");
+                PrintDocument document = m.Get<PrintDocument>("lbPrintDocument");
+                int pages = Pages(document);
+                Assert.True(pages > 1);
+                Assert.Equal(pages - 1, m.Get<int>("lbPrintPage"));
+                Assert.Equal(all, m.Get<int>("lbPrintRow"));
+            }
+        }
+
+        [Fact]
+        public void TheTamperCheckReportsChangedAndMissingRowsOfTheTickedTablesAndTracesThem()
+        {
+            using (MainForm m = new MainForm())
+            using (UiContext ui = new UiContext())
+            {
+                BRANCH pharmacy = new BRANCH { Name = "Pharmacy", Label = "" };
+                Assert.True(m.Data.Insert(pharmacy));
+                for (int i = 0; i < 3; i++)
+                    Assert.True(m.Data.Insert(new FRIDGE { Name = "Fridge " + i, Label = "", BId = pharmacy.Id }));
+                m.AddUser("bob", "Secret#2", USER.LEVEL.CHECKOUT);
+                Assert.True(m.Login("bob", "Secret#2"));
+                m.Db.Sql("UPDATE `BRANCH` SET `Name` = 'Hacked'");
+                m.Db.Sql("DELETE FROM `FRIDGE` WHERE `Name` = 'Fridge 1'");
+                m.Db.Sql("UPDATE `USER` SET `FirstName` = 'Hacked'");
+
+                string[] issues = null;
+                bool addTrace = false;
+                MainForm.Answer(f =>
+                {
+                    ui.Install();
+                    // Users are left out.
+                    MainForm.Find<CheckBox>(f, "cAllTables").Checked = false;
+                    MainForm.Find<CheckBox>(f, "cTableBranches").Checked = true;
+                    MainForm.Find<CheckBox>(f, "cTableFridges").Checked = true;
+                    MainForm.Press(f, "bStart");
+                    Button bOk = MainForm.Find<Button>(f, "bOk");
+                    Pump(() => bOk.Enabled, ui);
+                    issues = MainForm.Find<ListView>(f, "lvLogBook").Items.Cast<ListViewItem>().Select(i => i.SubItems[4].Text).ToArray();
+                    addTrace = MainForm.Find<CheckBox>(f, "cAddTrace").Checked;
+                    MainForm.Press(f, "bOk");
+                });
+                m.Click("bVerify");
+                string[] expected = { "BRANCH record " + pharmacy.Id + " was changed outside the program.", "FRIDGE records 2 to 2 are missing." };
+                Assert.Equal(expected, issues);
+                Assert.True(addTrace);
+                Assert.Equal(expected, m.Traces(TRACE.ACTION.HACKED).Select(t => t.What));
+            }
+        }
     }
 }

@@ -629,8 +629,8 @@ namespace TSLog21
 
             // Use the margin bounds when printing at the margins, otherwise the
             // printable area, taking the orientation into account.
-            int width = (int)Math.Floor(printDocument.OriginAtMargins ? marginBounds.Width : e.PageSettings.Landscape ? printableArea.Height : printableArea.Width);
-            int height = (int)Math.Floor(printDocument.OriginAtMargins ? marginBounds.Height : e.PageSettings.Landscape ? printableArea.Width : printableArea.Height );
+            int width = (int)Math.Floor(lbPrintDocument.OriginAtMargins ? marginBounds.Width : e.PageSettings.Landscape ? printableArea.Height : printableArea.Width);
+            int height = (int)Math.Floor(lbPrintDocument.OriginAtMargins ? marginBounds.Height : e.PageSettings.Landscape ? printableArea.Width : printableArea.Height );
             // The rectangle is made one pixel smaller in each direction so the right and bottom
             // edges stay drawable inside the area.
             Rectangle lbBounds = new Rectangle(0, 0, width - 1, height - 1);
@@ -653,8 +653,8 @@ namespace TSLog21
 			lbPrintAction = e.PrintAction;
 			// Coordinates are taken relative to the printable area rather than the margins.
 			// LBGetBounds depends on this to choose the printable-area branch.
-			printDocument.OriginAtMargins = false;
-			printDocument.DefaultPageSettings.Landscape = true;
+			lbPrintDocument.OriginAtMargins = false;
+			lbPrintDocument.DefaultPageSettings.Landscape = true;
         }
 
         private float lbPrintHeader(PrintPageEventArgs e)
