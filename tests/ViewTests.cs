@@ -47,6 +47,73 @@ namespace TSLog21.Tests
             return list.Items.Cast<ListViewItem>().Select(i => i.SubItems[column].Text).ToArray();
         }
 
+        static System.Collections.Generic.IEnumerable<Control> All(Control c)
+        {
+            foreach (Control k in c.Controls)
+            {
+                yield return k;
+                foreach (Control x in All(k)) yield return x;
+            }
+        }
+
+        // Answers Mono's save dialog with a whole path: its file name box is the one holding the
+        // name the program suggested.
+        static void SaveAs(string path, string suggested)
+        {
+            MainForm.Answer(d =>
+            {
+                All(d).OfType<ComboBox>().First(c => c.Text == suggested).Text = path;
+                All(d).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            });
+        }
+
+        // Runs the action and closes any dialog it opens; true if one opened.
+        static bool Opens(Action action)
+        {
+            bool opened = false;
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !before.Contains(f));
+                    if (dialog == null) return;
+                    opened = true;
+                    dialog.DialogResult = DialogResult.Cancel;
+                };
+                timer.Start();
+                action();
+            }
+            return opened;
+        }
+
+        // A double-click on the chart where the series' first point is drawn, as the mouse gives
+        // it: the button goes down (placing the cursor line), up, then the double-click.
+        static void DoubleClick(Chart chart, string series)
+        {
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(chart.Width, chart.Height))
+                chart.DrawToBitmap(bitmap, chart.ClientRectangle);
+            System.Drawing.Point at = Enumerable.Range(0, chart.Width * chart.Height)
+                .Select(i => new System.Drawing.Point(i % chart.Width, i / chart.Width))
+                .First(p => chart.HitTest(p.X, p.Y).Series?.Name == series);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0);
+            Raise(chart, "OnMouseDown", e);
+            Raise(chart, "OnMouseUp", e);
+            Raise(chart, "OnDoubleClick", EventArgs.Empty);
+        }
+
+        static void Raise(Control control, string on, EventArgs e)
+        {
+            try
+            {
+                typeof(Control).GetMethod(on, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { e });
+            }
+            catch (System.Reflection.TargetInvocationException x)
+            {
+                throw x.InnerException;
+            }
+        }
+
         [Fact]
         public void CurrentAlarmsAreListedAtLoginSortedByAColumnAndRefreshedOnDoubleClick()
         {
@@ -149,6 +216,151 @@ namespace TSLog21.Tests
                 m.Click("bADRefresh");
                 Assert.InRange(to.Value, DateTime.Now.AddSeconds(-5), DateTime.Now);
                 Assert.Equal(9, m.Get<Analysis>("Analysis").Points.Count);
+            }
+        }
+
+        [Fact]
+        public void TheReadingsTableColoursReadingsBeyondTheLimitsAndExportsThemToASylkFile()
+        {
+            using (MainForm m = new MainForm())
+            {
+                FRIDGE f = View(m, USER.LEVEL.WRITER);
+                DateTime open = DateTime.Now.AddMinutes(-30);
+                m.Data.Insert(new ERROR { FId = f.Id, When = open, Closed = open, Mode = ERROR.MODE.TEMPERATURE, Description = "door", Correction = "shut", Note = "" });
+                string file = Path.Combine(m.Folder, "export.slk");
+                bool shown = false;
+                MainForm.Answer(t =>
+                {
+                    ListView lvData = MainForm.Find<ListView>(t, "lvData");
+                    Assert.Equal(3, lvData.Columns.Count);
+                    Assert.Equal(8, lvData.Items.Count);
+                    Assert.Equal(UNIT.TEMPERATURE.GetValue(12), lvData.Items[4].SubItems[1].Text);
+                    Assert.Equal(System.Drawing.Color.FromArgb(247, 174, 136), lvData.Items[4].SubItems[1].BackColor);
+                    Assert.NotEqual(System.Drawing.Color.FromArgb(247, 174, 136), lvData.Items[3].SubItems[1].BackColor);
+                    SaveAs(file, "B_F.SLK");
+                    MainForm.Press(t, "bExport");
+                    MainForm.Press(t, "bClose");
+                    shown = true;
+                });
+                // Mono's dialog starts on the desktop folder, which must exist.
+                Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", m.Folder);
+                try
+                {
+                    m.Click("bADTable");
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", null);
+                }
+                Assert.True(shown);
+
+                string[] lines = File.ReadAllLines(file);
+                Assert.Equal("ID;PSCALC3", lines[0]);
+                Assert.Equal("E", lines.Last());
+                Assert.Contains("C;Y2;X2;K\"B\"", lines);
+                Assert.Contains("C;Y3;X2;K\"F\"", lines);
+                Assert.Contains(lines, l => l.EndsWith(";X2;K\"door\""));
+                Assert.Contains(lines, l => l.EndsWith(";X3;K\"shut\""));
+                // Readings are numbers with a dot, whatever the culture: eight rows, the fifth 12.
+                string twelve = UNIT.TEMPERATURE.GetValue(12, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+                string[] readings = lines.Where(l => l.Contains(";X2;K") && !l.Contains("\"")).ToArray();
+                Assert.Equal(8, readings.Length);
+                Assert.EndsWith(";X2;K" + twelve, readings[4]);
+            }
+        }
+
+        [Fact]
+        public void ANonConformityIsAddedOnTheDetailedGraphAndClosedThereButNotByLookersOn()
+        {
+            using (MainForm m = new MainForm())
+            {
+                FRIDGE f = View(m, USER.LEVEL.WRITER);
+                bool shown = false;
+                MainForm.Answer(g =>
+                {
+                    Chart chart = MainForm.Find<Chart>(g, "cADGraph");
+                    MainForm.Answer(e =>
+                    {
+                        Assert.True(MainForm.Find<TextBox>(e, "tbWhat").Enabled);
+                        MainForm.Find<TextBox>(e, "tbWhat").Text = "too warm";
+                        MainForm.Press(e, "bOk");
+                    });
+                    DoubleClick(chart, "sT");
+                    Assert.Single(chart.Series["sOpenT"].Points);
+
+                    // Closed on its marker: it moves to the closed ones.
+                    MainForm.Answer(e =>
+                    {
+                        Assert.False(MainForm.Find<TextBox>(e, "tbWhat").Enabled);
+                        MainForm.Find<TextBox>(e, "tbCorrection").Text = "door shut";
+                        MainForm.Press(e, "bClose");
+                        MainForm.Press(e, "bOk");
+                    });
+                    DoubleClick(chart, "sOpenT");
+                    Assert.Empty(chart.Series["sOpenT"].Points);
+                    Assert.Single(chart.Series["sClosedT"].Points);
+
+                    // Users who may only look get no dialog.
+                    foreach (USER.LEVEL level in new[] { USER.LEVEL.YOURSELF, USER.LEVEL.GROUP })
+                    {
+                        m.Data.user.Level = level;
+                        Assert.False(Opens(() => DoubleClick(chart, "sT")));
+                    }
+                    m.Data.user.Level = USER.LEVEL.WRITER;
+                    shown = true;
+                    MainForm.Press(g, "bCancel");
+                });
+                m.Click("bGraph");
+                Assert.True(shown);
+
+                ERROR error = m.Data.Errors(f).Single();
+                Assert.Equal(ERROR.MODE.TEMPERATURE, error.Mode);
+                Assert.Equal("too warm", error.Description);
+                Assert.Equal("door shut", error.Correction);
+                Assert.NotEqual(error.When, error.Closed);
+                Assert.Single(m.Traces(TRACE.ACTION.ADD_ERROR));
+                Assert.Single(m.Traces(TRACE.ACTION.CHANGE_ERROR, "too warm"));
+                // The view took the new non-conformity in.
+                Assert.Equal(new[] { "too warm" }, Column(m.Get<ListView>("lvADErrors"), 2));
+            }
+        }
+
+        [Fact]
+        public void ANonConformityIsClosedFromTheListButNotByPlainUsers()
+        {
+            using (MainForm m = new MainForm())
+            {
+                FRIDGE f = View(m, USER.LEVEL.CHECKOUT);
+                DateTime open = DateTime.Now.AddMinutes(-30);
+                m.Data.Insert(new ERROR { FId = f.Id, When = open, Closed = open, Mode = ERROR.MODE.HUMIDITY, Description = "wet", Correction = "", Note = "" });
+                m.Click("bADRefresh");
+                ListView lvADErrors = m.Get<ListView>("lvADErrors");
+                // Mono keeps a list's selection once it has its window.
+                Assert.NotEqual(IntPtr.Zero, lvADErrors.Handle);
+                lvADErrors.Items[0].Selected = true;
+
+                foreach (USER.LEVEL level in new[] { USER.LEVEL.USER, USER.LEVEL.NONE })
+                {
+                    m.Data.user.Level = level;
+                    Assert.False(Opens(() => m.Call("lvADErrors_DoubleClick", lvADErrors, EventArgs.Empty)));
+                }
+                m.Data.user.Level = USER.LEVEL.CHECKOUT;
+                MainForm.Answer(e =>
+                {
+                    MainForm.Find<TextBox>(e, "tbCorrection").Text = "dried";
+                    MainForm.Find<TextBox>(e, "tbNote").Text = "checked";
+                    MainForm.Press(e, "bClose");
+                    MainForm.Press(e, "bOk");
+                });
+                m.Call("lvADErrors_DoubleClick", lvADErrors, EventArgs.Empty);
+
+                ERROR error = m.Data.Errors(f).Single();
+                Assert.Equal(new[] { "dried", "checked" }, new[] { error.Correction, error.Note });
+                Assert.Equal(ERROR.MODE.HUMIDITY, error.Mode);
+                Assert.True(error.Closed > error.When);
+                Assert.Single(m.Traces(TRACE.ACTION.ERROR_MODIFIED, "wet"));
+                Assert.NotEqual("", lvADErrors.Items[0].SubItems[1].Text);
+                Assert.Equal("dried", lvADErrors.Items[0].SubItems[3].Text);
             }
         }
 

@@ -24,7 +24,8 @@ namespace TSLog21Data
         public DateTime When { get; set; }
         public DateTime Closed { get; set; }
         public MODE Mode { get; set; }
-        public string Description { get; set; }
+        // Empty until the Error dialog's first OK; the dialog tells a new one by it
+        public string Description { get; set; } = "";
         public string Correction { get; set; }
         public string Note { get; set; }
     }
