@@ -14,7 +14,7 @@ namespace TSLog21.Tests
     {
         // A temperature and humidity sensor of group b on profile p, with a reading every 15
         // minutes over the last two hours; the reading an hour ago is above the absolute maximum.
-        static FRIDGE Sensor(MainForm m, BRANCH b, PROFILE p, string name)
+        internal static FRIDGE Sensor(MainForm m, BRANCH b, PROFILE p, string name)
         {
             FRIDGE f = new FRIDGE { Name = name, BId = b.Id, PId = p.Id, Temperature = true, Humidity = true };
             Assert.True(m.Data.Insert(f));
@@ -26,7 +26,7 @@ namespace TSLog21.Tests
 
         // Logs a user of the level in and opens the view tab over the last day on group B, whose
         // one sensor F is on profile P (absolute limits 0 and 10).
-        static FRIDGE View(MainForm m, USER.LEVEL level)
+        internal static FRIDGE View(MainForm m, USER.LEVEL level)
         {
             BRANCH b = new BRANCH { Name = "B", Reference = "R1" };
             m.Data.Insert(b);
@@ -87,8 +87,9 @@ namespace TSLog21.Tests
             return opened;
         }
 
-        // A double-click on the chart where the series' first point is drawn, as the mouse gives
-        // it: the button goes down (placing the cursor line), up, then the double-click.
+        // A double-click on a point of the series, as the mouse gives it: the button goes down
+        // (placing the cursor line), up, then the double-click. The chart is drawn once first, so
+        // that it knows where its points are.
         static void DoubleClick(Chart chart, string series)
         {
             using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(chart.Width, chart.Height))
@@ -200,6 +201,17 @@ namespace TSLog21.Tests
                 m.Get<DateTimePicker>("dtpADFFrom").Value = DateTime.Now.AddMinutes(-10);
                 Assert.Empty(m.Get<Analysis>("Analysis").Points);
                 Assert.False(m.Get<Button>("bADTable").Enabled || m.Get<Button>("bADPrint").Enabled || m.Get<Button>("bGraph").Enabled);
+
+                // A sensor with a node is analysed against the node's own limits only.
+                ZED.ZED_CONFIGURATION zed = new ZED.ZED_CONFIGURATION();
+                zed.Limits[0].Max = 20;
+                zed.Limits[0].Min = -5;
+                m.Data.Insert(new NODE(NODE.TYPE.ZED, "A1", 1) { FId = f.Id, Data = zed.Data });
+                m.Get<DateTimePicker>("dtpADFFrom").Value = DateTime.Now.AddDays(-1);
+                m.Get<ComboBox>("cbADSBranch").SelectedIndex = -1;
+                m.Get<ComboBox>("cbADSBranch").SelectedIndex = 0;
+                Assert.Equal(new[] { "A1-1" }, cbADProfiles.Items.Cast<PROFILE>().Select(p => p.Name));
+                Assert.Equal(new double[] { -5, -5, 20, 20 }, chart.ChartAreas["Default"].AxisY.StripLines.Take(4).Select(l => l.IntervalOffset));
             }
         }
 
