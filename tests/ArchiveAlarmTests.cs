@@ -20,6 +20,19 @@ namespace TSLog21.Tests
                 item.Selected = item.Text == text;
         }
 
+        /// <summary>
+        /// The first node of a tree, at any depth, with this text.
+        /// </summary>
+        static TreeNode Node(TreeNodeCollection nodes, string text)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                TreeNode found = n.Text == text ? n : Node(n.Nodes, text);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
         static MainForm Admin()
         {
             MainForm m = new MainForm();
@@ -139,6 +152,127 @@ namespace TSLog21.Tests
                 Assert.Empty(m.Data.Branches);
                 Assert.Empty(lvBranches.Items);
                 Assert.Single(m.Traces(TRACE.ACTION.DELETED, "Group Lab marked as deleted."));
+            }
+        }
+
+        [Fact]
+        public void AlarmRecipientsAreAddedEditedWithTheirSubscriptionsAndDeleted()
+        {
+            using (MainForm m = Admin())
+            {
+                BRANCH lab = new BRANCH { Name = "Lab" };
+                Assert.True(m.Data.Insert(lab));
+                FRIDGE f1 = new FRIDGE { Name = "F1", BId = lab.Id };
+                Assert.True(m.Data.Insert(f1));
+                ListView lvAlarmUsers = m.Get<ListView>("lvAlarmUsers");
+                MainForm.Answer(f =>
+                {
+                    // A recipient not yet stored has no subscriptions or shifts to edit.
+                    Assert.False(MainForm.Find<Control>(f, "gShifts").Enabled);
+                    MainForm.Find<TextBox>(f, "tbName").Text = "Anna";
+                    MainForm.Find<TextBox>(f, "tbEMail").Text = "anna@tslog21.example";
+                    MainForm.Press(f, "bOk");
+                });
+                m.Click("bAlarmUserAdd");
+                ALARM_USER anna = (ALARM_USER)m.Data.Items(typeof(ALARM_USER)).Single();
+                Assert.Equal("anna@tslog21.example", anna.EMail);
+                Assert.Single(m.Traces(TRACE.ACTION.INSERT, "Added alarm user Anna"));
+
+                // A whole sensor ticked subscribes to its nine kinds; one of them is left out again.
+                Pick(lvAlarmUsers, "Anna");
+                MainForm.Answer(f =>
+                {
+                    MainForm.Find<TextBox>(f, "tbPhone").Text = "+39 333 1234567";
+                    TreeView tree = MainForm.Find<TreeView>(f, "tvAlarms");
+                    Node(tree.Nodes, "Status message").Checked = true;
+                    Node(tree.Nodes, "F1").Checked = true;
+                    Node(Node(tree.Nodes, "F1").Nodes, "Humidity not readable").Checked = false;
+                    MainForm.Press(f, "bOk");
+                });
+                m.Click("bAlarmUserEdit");
+                Assert.Equal("+39 333 1234567", ((ALARM_USER)m.Data.Items(typeof(ALARM_USER)).Single()).Phone);
+                TRACE phone = m.Traces(TRACE.ACTION.UPDATE, "Alarm user phone").Single();
+                Assert.Equal("+39 333 1234567", phone.After);
+                ALARM_MUSK[] musks = m.Data.AlarmMusks(ALARM_MUSK.DESTINATION.USER_FUNCTION, anna.Id).ToArray();
+                Assert.Equal(9, musks.Length);
+                Assert.Single(musks, k => k.Source == ALARM_MUSK.SOURCE.SYSTEM && k.Type == ALARM_STATUS.ALARM_TYPE.QUEUE_EMERGENCY);
+                Assert.Equal(8, musks.Count(k => k.Source == ALARM_MUSK.SOURCE.FRIDGE && k.SourceId == f1.Id));
+                Assert.DoesNotContain(musks, k => k.Type == ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_NAN && k.SourceChannel == 1);
+
+                // Unticked, a subscription is deleted; nothing else changed, nothing is traced.
+                int traces = m.Data.Items(typeof(TRACE)).Count;
+                Pick(lvAlarmUsers, "Anna");
+                MainForm.Answer(f =>
+                {
+                    TreeView tree = MainForm.Find<TreeView>(f, "tvAlarms");
+                    Assert.True(Node(tree.Nodes, "Status message").Checked);
+                    Node(tree.Nodes, "Status message").Checked = false;
+                    MainForm.Press(f, "bOk");
+                });
+                m.Click("bAlarmUserEdit");
+                Assert.Equal(8, m.Data.AlarmMusks(ALARM_MUSK.DESTINATION.USER_FUNCTION, anna.Id).Count);
+                Assert.Equal(traces, m.Data.Items(typeof(TRACE)).Count);
+
+                Pick(lvAlarmUsers, "Anna");
+                MainForm.Answer(f => f.DialogResult = DialogResult.Yes);
+                m.Click("bAlarmUserDelete");
+                Assert.Empty(lvAlarmUsers.Items);
+                Assert.Single(m.Traces(TRACE.ACTION.DELETE, "Alarm user Anna marked as deleted."));
+            }
+        }
+
+        [Fact]
+        public void ARecipientsShiftsAreAddedEditedAndRemovedThroughTheRepeatDialog()
+        {
+            using (MainForm m = Admin())
+            {
+                ALARM_USER anna = new ALARM_USER { Name = "Anna" };
+                Assert.True(m.Data.Insert(anna));
+                m.Call("FillAlarmUsers");
+                Pick(m.Get<ListView>("lvAlarmUsers"), "Anna");
+                DateTime tuesday = DateTime.Today;
+                while (tuesday.DayOfWeek != DayOfWeek.Tuesday) tuesday = tuesday.AddDays(1);
+                MainForm.Answer(f =>
+                {
+                    RalroTor.ucAlarmUser editor = MainForm.Find<RalroTor.ucAlarmUser>(f, "ucAlarmUser1");
+                    WindowsFormsCalendar.Calendar calendar = MainForm.Find<WindowsFormsCalendar.Calendar>(f, "calendar1");
+                    ListBox lbRepeats = MainForm.Find<ListBox>(f, "lbRepeats");
+
+                    // Tuesdays, the afternoon range of the offered pattern taken away.
+                    MainForm.Answer(r =>
+                    {
+                        MainForm.Find<CheckBox>(r, "cTuesday").Checked = true;
+                        ListBox lbRanges = MainForm.Find<ListBox>(r, "lbRanges");
+                        lbRanges.SelectedItem = lbRanges.Items.Cast<TSLog21Data.SHIFT.REPEAT.TIME_RANGE>().Single(t => t.From.Hour == 14);
+                        MainForm.Press(r, "bRemove");
+                        MainForm.Press(r, "bOk");
+                    });
+                    MainForm.Press(f, "bAddInclude");
+                    ALARM_SHIFT shift = m.Data.AlarmUserShifts(anna.Id).Single();
+                    Assert.Equal(ALARM_SHIFT.MODE.INCLUDE, shift.Mode);
+                    Assert.Equal(ALARM_SHIFT.TYPE.WEEK_BY_DAY, shift.Type);
+                    Assert.True(shift.Repeat.Inside(tuesday.AddHours(10)));
+                    Assert.False(shift.Repeat.Inside(tuesday.AddHours(15)));
+                    Assert.False(shift.Repeat.Inside(tuesday.AddDays(1).AddHours(10)));
+                    Assert.Single(calendar.Items);
+                    Assert.Single(m.Traces(TRACE.ACTION.ADD_MODIFICATION, "Added shift for user Anna"));
+
+                    // Edited from the list: Wednesdays too.
+                    lbRepeats.SelectedIndex = 0;
+                    MainForm.Answer(r => { MainForm.Find<CheckBox>(r, "cWednesday").Checked = true; MainForm.Press(r, "bOk"); });
+                    typeof(RalroTor.ucAlarmUser).GetMethod("lbRepeats_DoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(editor, new object[] { lbRepeats, EventArgs.Empty });
+                    Assert.True(m.Data.AlarmUserShifts(anna.Id).Single().Repeat.Inside(tuesday.AddDays(1).AddHours(10)));
+                    Assert.Equal(2, calendar.Items.Count);
+                    Assert.Single(m.Traces(TRACE.ACTION.CONFIGURATION_MODIFICATION, "changed shift for user Anna"));
+
+                    lbRepeats.SelectedIndex = 0;
+                    MainForm.Press(f, "bRemove");
+                    Assert.Empty(m.Data.AlarmUserShifts(anna.Id));
+                    Assert.Empty(calendar.Items);
+                    Assert.Single(m.Traces(TRACE.ACTION.DELETE_MODIFICATION, "Alarm shift for user Anna"));
+                    MainForm.Press(f, "bCancel");
+                });
+                m.Click("bAlarmUserEdit");
             }
         }
     }

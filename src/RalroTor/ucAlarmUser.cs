@@ -97,8 +97,9 @@ namespace RalroTor
 
             // The week is walked one minute at a time, and consecutive minutes in which alerts are
             // sent are merged into green calendar items. The cost grows with the number of shifts
-            // times about 10,080 minutes.
-            while (cur_run_end.Ticks < _e.Ticks)
+            // times about 10,080 minutes. The minute reached is cur_run_end in a run, else
+            // cur_run_init.
+            while ((in_run ? cur_run_end : cur_run_init).Ticks < _e.Ticks)
             {
                 if (in_run)
                 {
