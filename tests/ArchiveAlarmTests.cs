@@ -275,5 +275,61 @@ namespace TSLog21.Tests
                 m.Click("bAlarmUserEdit");
             }
         }
+
+        [Fact]
+        public void AlarmGroupsAreAddedGivenMembersAndSubscriptionsEditedAndDeleted()
+        {
+            using (MainForm m = Admin())
+            {
+                Assert.True(m.Data.Insert(new ALARM_USER { Name = "Anna" }) && m.Data.Insert(new ALARM_USER { Name = "Bruno" }));
+                ListView lvAlarmGroups = m.Get<ListView>("lvAlarmGroups");
+                MainForm.Answer(f =>
+                {
+                    // Members wait until the group is stored; a group needs a name.
+                    Assert.False(MainForm.Find<Button>(f, "bAdd").Visible);
+                    MainForm.Press(f, "bOk");
+                    Assert.True(f.Visible);
+                    MainForm.Find<TextBox>(f, "tbName").Text = "Night";
+                    MainForm.Press(f, "bOk");
+                });
+                m.Click("bAlarmGroupAdd");
+                ALARM_GROUP night = (ALARM_GROUP)m.Data.Items(typeof(ALARM_GROUP)).Single();
+                Assert.Equal("Night", night.Name);
+                Assert.Single(m.Traces(TRACE.ACTION.INSERT, "Night"));
+
+                Pick(lvAlarmGroups, "Night");
+                MainForm.Answer(f =>
+                {
+                    ListBox lbUsers = MainForm.Find<ListBox>(f, "lbUsers");
+                    MainForm.Answer(a =>
+                    {
+                        ListBox all = MainForm.Find<ListBox>(a, "lbUsers");
+                        all.SetSelected(0, true);
+                        all.SetSelected(1, true);
+                        MainForm.Press(a, "bOk");
+                    });
+                    MainForm.Press(f, "bAdd");
+                    Assert.Equal(2, lbUsers.Items.Count);
+                    lbUsers.ClearSelected();
+                    lbUsers.SelectedIndex = lbUsers.Items.Cast<ALARM_USER>().ToList().FindIndex(u => u.Name == "Bruno");
+                    MainForm.Press(f, "bRemove");
+                    MainForm.Find<TextBox>(f, "tbDescription").Text = "Night shift";
+                    Node(MainForm.Find<TreeView>(f, "tvAlarms").Nodes, "Database connection lost").Checked = true;
+                    MainForm.Press(f, "bOk");
+                });
+                m.Click("bAlarmGroupEdit");
+                Assert.Equal("Anna", m.Data.AlarmGroupUsers(night.Id).Single().Name);
+                Assert.Equal(2, m.Traces(TRACE.ACTION.Assigned, "to group Night").Length);
+                Assert.Single(m.Traces(TRACE.ACTION.UnAssigned, "Alarm user Bruno removed from group Night"));
+                Assert.Equal("Night shift", m.Traces(TRACE.ACTION.UPDATE, "Alarm group description").Single().After);
+                Assert.Equal(ALARM_STATUS.ALARM_TYPE.DATABASE_CONNECTION, m.Data.AlarmMusks(ALARM_MUSK.DESTINATION.ALARM_GROUP, night.Id).Single().Type);
+
+                Pick(lvAlarmGroups, "Night");
+                MainForm.Answer(f => f.DialogResult = DialogResult.Yes);
+                m.Click("bAlarmGroupDelete");
+                Assert.Empty(lvAlarmGroups.Items);
+                Assert.Single(m.Traces(TRACE.ACTION.DELETE, "Alarm group Night marked as deleted."));
+            }
+        }
     }
 }
