@@ -607,9 +607,9 @@ namespace TSLog21
             // If no alarm configuration page was being shown, there is nothing to save and the tab
             // change is allowed.
             if (tpAlarmLastSelected == null) return true;
+            CONFIGURATION config = null;
             try
             {
-                CONFIGURATION config = null;
                 List<CHANGE> Changes = null;
                 String what = String.Empty;
                 if (tpAlarmLastSelected == tpAlaramConfigurationGeneral)
@@ -663,6 +663,8 @@ namespace TSLog21
                                 }
                             }
                         }
+                        // The editors are loaded again, so the next changes count from what is stored.
+                        FillAlarms();
                     }
                     else
                     {
@@ -678,9 +680,11 @@ namespace TSLog21
             }
             finally
             {
-                // The remembered page is cleared even when the save fails or throws. The following
-                // Selected event then decides again which page is current.
-                tpAlarmLastSelected = null;
+                // Once the editor has given its configuration the remembered page is cleared, even
+                // when the save fails or throws; the following Selected event then decides again
+                // which page is current. A page whose editor refused stays remembered: the tab
+                // change is cancelled and raises no Selected.
+                if (config != null) tpAlarmLastSelected = null;
             }
             return true;
         }
