@@ -17,7 +17,7 @@ namespace TSLog21.Tests
         /// <summary>
         /// A one-message SMTP server on 127.0.0.1:25 (SmtpClient's port); returns what it was told.
         /// </summary>
-        static Thread Listen(StringBuilder transcript)
+        internal static Thread Listen(StringBuilder transcript)
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 25);
             listener.Start();

@@ -33,16 +33,7 @@ namespace TSLog21.Tests
             return null;
         }
 
-        /// <summary>
-        /// Under Mono a tab control raises its selection events only once it has its window.
-        /// </summary>
-        static void Handles(MainForm m)
-        {
-            foreach (string tc in new[] { "tcMain", "tcData", "tcAlarms", "tcAlarmConfiguration", "tcAlarmSenders", "tcAlarmSenderSMS" })
-                m.Get<TabControl>(tc).Handle.ToString();
-        }
-
-        static MainForm Admin()
+        internal static MainForm Admin()
         {
             MainForm m = new MainForm();
             m.AddUser("ann", "Secret#1", USER.LEVEL.ADMINISTRATOR);
@@ -338,49 +329,6 @@ namespace TSLog21.Tests
                 m.Click("bAlarmGroupDelete");
                 Assert.Empty(lvAlarmGroups.Items);
                 Assert.Single(m.Traces(TRACE.ACTION.DELETE, "Alarm group Night marked as deleted."));
-            }
-        }
-
-        [Fact]
-        public void AlarmRulesAreSavedOnLeavingTheirPageTracedPerChangeOrKeptWhileInvalid()
-        {
-            using (MainForm m = Admin())
-            {
-                TabControl tcData = m.Get<TabControl>("tcData");
-                Handles(m);
-                m.Get<TabControl>("tcMain").SelectedTab = m.Get<TabPage>("tpArchive");
-                tcData.SelectedTab = m.Get<TabPage>("tpAlarms");
-                m.Get<TabControl>("tcAlarms").SelectedTab = m.Get<TabPage>("tpAlarmConfiguration");
-                Assert.Same(m.Get<TabPage>("tpAlaramConfigurationGeneral"), m.Get<TabPage>("tpAlarmLastSelected"));
-
-                // A first visit stores the defaults.
-                tcData.SelectedTab = m.Get<TabPage>("tpBranch");
-                CONFIGURATION stored = m.Data.Configuration(CONFIGURATION.TYPE.ALARM);
-                Assert.Equal(new CONFIGURATION_SETTINGS_ALARM(DateTime.Now).Alarm_node_timeout, CONFIGURATION_SETTINGS_ALARM.C4D(stored).Alarm_node_timeout);
-                Assert.Single(m.Traces(TRACE.ACTION.INSERT, "Added Alarm configuration"));
-
-                RalroTor.ucAlarmConfiguration editor = m.Get<RalroTor.ucAlarmConfiguration>("ucAlarmConfiguration1");
-                tcData.SelectedTab = m.Get<TabPage>("tpAlarms");
-                MainForm.Find<NumericUpDown>(editor, "nudAlarmNodeTimeout").Value = 5;
-                MainForm.Find<JCS.ToggleSwitch>(editor, "tsEventHumidityEnabled").Checked = false;
-                TextBox tbLow = MainForm.Find<TextBox>(editor, "tbLow");
-                string low = tbLow.Text;
-                tbLow.Text = "x";
-                tcData.SelectedTab = m.Get<TabPage>("tpBranch");
-                Assert.Same(m.Get<TabPage>("tpAlarms"), tcData.SelectedTab);
-                tbLow.Text = low;
-                tcData.SelectedTab = m.Get<TabPage>("tpBranch");
-                CONFIGURATION_SETTINGS_ALARM als = CONFIGURATION_SETTINGS_ALARM.C4D(m.Data.Configuration(CONFIGURATION.TYPE.ALARM));
-                Assert.Equal(new TimeSpan(5, 0, 0), als.Alarm_node_timeout);
-                Assert.False(als.Enables[CONFIGURATION_SETTINGS_ALARM.EVENT].humidity);
-                Assert.Equal("05:00:00", m.Traces(TRACE.ACTION.UPDATE, "Alarm configuration Node timeout").Single().After);
-                Assert.Single(m.Traces(TRACE.ACTION.UPDATE, "Alarm configuration Event humidity"));
-
-                // Left again unchanged, nothing more is traced.
-                int traces = m.Data.Items(typeof(TRACE)).Count;
-                tcData.SelectedTab = m.Get<TabPage>("tpAlarms");
-                tcData.SelectedTab = m.Get<TabPage>("tpBranch");
-                Assert.Equal(traces, m.Data.Items(typeof(TRACE)).Count);
             }
         }
     }

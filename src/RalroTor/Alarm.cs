@@ -370,7 +370,7 @@ namespace RalroTor
                         client.Headers.Set(HttpRequestHeader.ContentType, "application/json");
                         client.Headers.Add("user_key", auth[0]);
                         client.Headers.Add("Session_key", auth[1]);
-                        string response = client.DownloadString("https://api.skebby.it/API/v1.0/REST/status");
+                        string response = client.DownloadString(BASEURL + "status");
                         Credit credit = JsonConvert.DeserializeObject<Credit>(response);
                         return credit;
                     }

@@ -48,11 +48,13 @@ namespace RalroTor
 
         /// <summary>
         /// The server is needed and the sender must be an e-mail address; user and password may be
-        /// left empty for a server that needs no login.
+        /// left empty for a server that needs no login. A page with neither server nor sender (the
+        /// defaults) is a sender not set up yet, and passes.
         /// </summary>
         private bool Check()
         {
             epError.Clear();
+            if (tbSmtp.Text.Trim().Equals(string.Empty) && tbFrom.Text.Trim().Equals(string.Empty)) return true;
             bool ok = true;
             if (tbSmtp.Text.Trim().Equals(string.Empty))
             {

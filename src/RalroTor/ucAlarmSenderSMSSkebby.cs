@@ -51,11 +51,13 @@ namespace RalroTor
         }
 
         /// <summary>
-        /// The sender logs in with user and password, so both are needed.
+        /// The sender logs in with user and password, so both are needed; with neither (the
+        /// defaults) it is not set up yet, and passes.
         /// </summary>
         private bool Check()
         {
             epError.Clear();
+            if (tbUser.Text.Trim().Equals(string.Empty) && tbPassword.Text.Equals(string.Empty)) return true;
             bool ok = true;
             if (tbUser.Text.Trim().Equals(string.Empty))
             {
