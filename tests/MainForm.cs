@@ -1,11 +1,11 @@
 using System;
-using System.ComponentModel;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Resources;
+using System.Runtime.ExceptionServices;
 using System.Runtime.Serialization;
-using System.Threading;
 using System.Windows.Forms;
 using TSLog21Data;
 using Xunit;
@@ -132,7 +132,8 @@ namespace TSLog21.Tests
             }
             catch (TargetInvocationException e)
             {
-                throw e.InnerException;
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
             }
             finally
             {
@@ -155,6 +156,17 @@ namespace TSLog21.Tests
         }
 
         /// <summary>
+        /// Selects the items of a list whose text is one of texts (under Mono a list view keeps a
+        /// selection only once it has its window).
+        /// </summary>
+        public static void Select(ListView list, params string[] texts)
+        {
+            list.Handle.ToString();
+            foreach (ListViewItem item in list.Items)
+                item.Selected = texts.Contains(item.Text);
+        }
+
+        /// <summary>
         /// A control of a dialog (or of the form) by name.
         /// </summary>
         public static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true)[0];
@@ -163,6 +175,20 @@ namespace TSLog21.Tests
         /// Clicks a dialog's button by name.
         /// </summary>
         public static void Press(Form dialog, string button) => Find<Button>(dialog, button).PerformClick();
+
+        /// <summary>
+        /// The rows of a table that match where, deleted ones included.
+        /// </summary>
+        public long Count(string table, string where)
+        {
+            using (MySql.Data.MySqlClient.MySqlConnection c = new MySql.Data.MySqlClient.MySqlConnection(Db.ConnectionString))
+            {
+                c.Open();
+                return (long)new MySql.Data.MySqlClient.MySqlCommand("SELECT COUNT(*) FROM `" + table + "` WHERE " + where, c).ExecuteScalar();
+            }
+        }
+
+        static readonly List<System.Windows.Forms.Timer> answers = new List<System.Windows.Forms.Timer>();
 
         /// <summary>
         /// Answers the next modal form opened on this thread: answer gets it once it is shown.
@@ -175,14 +201,19 @@ namespace TSLog21.Tests
             {
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !f.InvokeRequired && !before.Contains(f));
                 if (dialog == null) return;
+                answers.Remove(timer);
                 timer.Dispose();
                 answer(dialog);
             };
+            answers.Add(timer);
             timer.Start();
         }
 
         public void Dispose()
         {
+            // Answers a failed test left unused would answer the next test's dialogs.
+            answers.ForEach(t => t.Dispose());
+            answers.Clear();
             FieldInfo idle = Field("IdleTimer");
             ((System.Windows.Forms.Timer)idle.GetValue(null))?.Dispose();
             idle.SetValue(null, null);
