@@ -24,14 +24,17 @@ namespace TSLog21.Tests
     ///       Assert.True(m.Login("ann", "Secret#1"));  // cbUser, tbPassword, then bEnter_Click
     ///       m.Get&lt;ListView&gt;("lvUsers");              // any field by name (Set to write one)
     ///       m.Call("FillUsers");                      // any method by name
-    ///       MainForm.Answer(f => { MainForm.Find&lt;TextBox&gt;(f, "tbName").Text = "PC2"; MainForm.Press(f, "bOk"); });
-    ///       m.Click("bWAdd");                         // bWAdd_Click(null, EventArgs.Empty)
+    ///       MainForm.Select(m.Get&lt;ListView&gt;("lvUsers"), "ann");
+    ///       MainForm.Answer(f => { MainForm.Find&lt;TextBox&gt;(f, "tbFirstName").Text = "Anna"; MainForm.Press(f, "bOk"); });
+    ///       m.Click("bUEdit");                        // bUEdit_Click(null, EventArgs.Empty)
+    ///       MainForm.Answer(box => box.DialogResult = DialogResult.Yes, next => ...);
     ///   }
-    /// Answer is set up before the call that opens the dialog; an answer that leads to a further
-    /// dialog sets up that one's Answer first. It also answers a MessageBox (under Mono an internal Form: set its DialogResult). A handler
+    /// Answer(first, second, ...) is set up before the call that opens the first dialog and
+    /// answers the modal forms in the order they open, one opened by another's button included.
+    /// A MessageBox is one too (under Mono an internal Form: set its DialogResult). A handler
     /// that calls Application.Exit leaves a quit message that would end the next dialog at once:
-    /// Call drains it. Dispose stops the idle timer and the clock sync, disposes the form and
-    /// drops the database and the folder.
+    /// Call drains it. Dispose stops the idle timer and the clock sync, drops unused answers,
+    /// disposes the form and drops the database and the folder.
     /// </summary>
     public sealed class MainForm : IDisposable
     {
@@ -188,32 +191,35 @@ namespace TSLog21.Tests
             }
         }
 
-        static readonly List<System.Windows.Forms.Timer> answers = new List<System.Windows.Forms.Timer>();
+        static readonly List<System.Windows.Forms.Timer> pending = new List<System.Windows.Forms.Timer>();
 
         /// <summary>
-        /// Answers the next modal form opened on this thread: answer gets it once it is shown.
+        /// Answers the next modal forms opened on this thread, in the order they open (one opened
+        /// by another's button included): each answer gets its form once it is shown.
         /// </summary>
-        public static void Answer(Action<Form> answer)
+        public static void Answer(params Action<Form>[] answers)
         {
+            if (answers.Length == 0) return;
             Form[] before = Application.OpenForms.Cast<Form>().ToArray();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !f.InvokeRequired && !before.Contains(f));
                 if (dialog == null) return;
-                answers.Remove(timer);
+                pending.Remove(timer);
                 timer.Dispose();
-                answer(dialog);
+                Answer(answers.Skip(1).ToArray());
+                answers[0](dialog);
             };
-            answers.Add(timer);
+            pending.Add(timer);
             timer.Start();
         }
 
         public void Dispose()
         {
             // Answers a failed test left unused would answer the next test's dialogs.
-            answers.ForEach(t => t.Dispose());
-            answers.Clear();
+            pending.ForEach(t => t.Dispose());
+            pending.Clear();
             FieldInfo idle = Field("IdleTimer");
             ((System.Windows.Forms.Timer)idle.GetValue(null))?.Dispose();
             idle.SetValue(null, null);

@@ -193,7 +193,7 @@ namespace TSLog21
                     BindingList<ITEM> rnodes = data.Items(typeof(RECEIVED_NODE));
                     foreach (RECEIVED_NODE rn in rnodes)
                     {
-                        if (rn.Serial == n.UId)
+                        if (rn.ToString().ToUpper() == n.UId)
                         {
                             data.Delete(rn);
                         }
