@@ -142,11 +142,7 @@ namespace TSLog21.Tests
 
                 m.AddUser("ann", "Secret#1", USER.LEVEL.ADMINISTRATOR);
                 Assert.True(m.Login("ann", "Secret#1"));
-                MainForm.Answer(f =>
-                {
-                    MainForm.Answer(done => done.DialogResult = DialogResult.OK);
-                    f.DialogResult = DialogResult.Yes;
-                });
+                MainForm.Answer(ask => ask.DialogResult = DialogResult.Yes, done => done.DialogResult = DialogResult.OK);
                 m.Call("TSLog21Main_FormClosing", m.Form, closing);
                 Assert.Single(Directory.GetFiles(backups, "*.sql"));
                 Pump(() => File.Exists(Path.Combine(m.Folder, "quit.done")));

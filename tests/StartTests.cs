@@ -84,15 +84,11 @@ namespace TSLog21.Tests
                         MainForm.Press(f, "bTestConnection");
                         Assert.Equal(Color.Green, bTestConnection.BackColor);
 
-                        MainForm.Answer(warning =>
+                        MainForm.Answer(warning => warning.DialogResult = DialogResult.Yes, confirmation =>
                         {
-                            MainForm.Answer(confirmation =>
-                            {
-                                Assert.False(MainForm.Find<Button>(confirmation, "bOk").Enabled);
-                                MainForm.Find<TextBox>(confirmation, "tbConfirmationText").Text = Strings().GetString("cacCREATE_DATABASE");
-                                MainForm.Press(confirmation, "bOk");
-                            });
-                            warning.DialogResult = DialogResult.Yes;
+                            Assert.False(MainForm.Find<Button>(confirmation, "bOk").Enabled);
+                            MainForm.Find<TextBox>(confirmation, "tbConfirmationText").Text = Strings().GetString("cacCREATE_DATABASE");
+                            MainForm.Press(confirmation, "bOk");
                         });
                         MainForm.Press(f, "bExecute");
                         Assert.Equal(Color.Green, MainForm.Find<Button>(f, "bExecute").BackColor);
@@ -142,16 +138,11 @@ namespace TSLog21.Tests
 
                     m.Db.Sql("DELETE FROM `USER`");
                     MainForm.Find<TextBox>(f, "tbRestoreSQL").Text = backup;
-                    MainForm.Answer(warning =>
+                    MainForm.Answer(warning => warning.DialogResult = DialogResult.Yes, confirmation =>
                     {
-                        MainForm.Answer(confirmation =>
-                        {
-                            MainForm.Answer(done => done.DialogResult = DialogResult.OK);
-                            MainForm.Find<TextBox>(confirmation, "tbConfirmationText").Text = m.Get<ResourceManager>("locRM").GetString("cacRESTORE_DATABASE");
-                            MainForm.Press(confirmation, "bOk");
-                        });
-                        warning.DialogResult = DialogResult.Yes;
-                    });
+                        MainForm.Find<TextBox>(confirmation, "tbConfirmationText").Text = Strings().GetString("cacRESTORE_DATABASE");
+                        MainForm.Press(confirmation, "bOk");
+                    }, done => done.DialogResult = DialogResult.OK);
                     MainForm.Press(f, "bRestore");
                 });
                 dialog.ShowDialog();
