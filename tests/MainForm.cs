@@ -16,6 +16,8 @@ namespace TSLog21.Tests
     /// The main form behind the registration check, on a fresh test database and a throw-away
     /// folder. Its constructor is not run: the fields it sets after the check are set here as it
     /// sets them (options, strings, configurations, this PC's workstation, the login list).
+    /// Protection stays null: no dongle or licence server is asked, and tSD, which asks it, is
+    /// not started (the form is not shown).
     /// Usage, in a class marked [Collection("MainForm")] (main-form tests answer dialogs, so they
     /// run alone):
     ///   using (MainForm m = new MainForm())
@@ -55,6 +57,7 @@ namespace TSLog21.Tests
             options.DatabasePassword = TestDb.Password;
             options.RalroTorCoreUpdaterLastVersion = Form.ProductVersion;
             options.Changes.Clear();
+            if (!Directory.Exists(options.DatabaseLocalPath)) options.DatabaseLocalPath = Path.Combine(Folder, "Data");
             Set("args", new string[0]);
             Set("commonApplicationData", cad);
             Set("optionsData", options);
@@ -73,6 +76,7 @@ namespace TSLog21.Tests
             Set("configurationTSLog21", tslog21 = CONFIGURATION_SETTINGS_TSLOG21.C4D(config.When, config.Data));
             if (!tslog21.Enableprofiles) Get<TabControl>("tcData").TabPages.Remove(Get<TabPage>("tpProfile"));
             Call("LoadTSLog21Setup");
+            Data.Insert(new TRACE(TRACE.ACTION.START, "Program started."));
 
             WORKSTATION workstation = new WORKSTATION { Name = "INSTALL WORKSTATION", When = DateTime.Now, Type = WORKSTATION.TYPE.MONITORING_REMOTE_CLIENT, Enabled = true };
             Data.Insert(workstation);
