@@ -1,11 +1,11 @@
 using System;
-using System.ComponentModel;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Resources;
+using System.Runtime.ExceptionServices;
 using System.Runtime.Serialization;
-using System.Threading;
 using System.Windows.Forms;
 using TSLog21Data;
 using Xunit;
@@ -16,6 +16,8 @@ namespace TSLog21.Tests
     /// The main form behind the registration check, on a fresh test database and a throw-away
     /// folder. Its constructor is not run: the fields it sets after the check are set here as it
     /// sets them (options, strings, configurations, this PC's workstation, the login list).
+    /// Protection stays null: no dongle or licence server is asked, and tSD, which asks it, is
+    /// not started (the form is not shown).
     /// Usage, in a class marked [Collection("MainForm")] (main-form tests answer dialogs, so they
     /// run alone):
     ///   using (MainForm m = new MainForm())
@@ -24,14 +26,17 @@ namespace TSLog21.Tests
     ///       Assert.True(m.Login("ann", "Secret#1"));  // cbUser, tbPassword, then bEnter_Click
     ///       m.Get&lt;ListView&gt;("lvUsers");              // any field by name (Set to write one)
     ///       m.Call("FillUsers");                      // any method by name
-    ///       MainForm.Answer(f => { MainForm.Find&lt;TextBox&gt;(f, "tbName").Text = "PC2"; MainForm.Press(f, "bOk"); });
-    ///       m.Click("bWAdd");                         // bWAdd_Click(null, EventArgs.Empty)
+    ///       MainForm.Select(m.Get&lt;ListView&gt;("lvUsers"), "ann");
+    ///       MainForm.Answer(f => { MainForm.Find&lt;TextBox&gt;(f, "tbFirstName").Text = "Anna"; MainForm.Press(f, "bOk"); });
+    ///       m.Click("bUEdit");                        // bUEdit_Click(null, EventArgs.Empty)
+    ///       MainForm.Answer(box => box.DialogResult = DialogResult.Yes, next => ...);
     ///   }
-    /// Answer is set up before the call that opens the dialog; an answer that leads to a further
-    /// dialog sets up that one's Answer first. It also answers a MessageBox (under Mono an internal Form: set its DialogResult). A handler
+    /// Answer(first, second, ...) is set up before the call that opens the first dialog and
+    /// answers the modal forms in the order they open, one opened by another's button included.
+    /// A MessageBox is one too (under Mono an internal Form: set its DialogResult). A handler
     /// that calls Application.Exit leaves a quit message that would end the next dialog at once:
-    /// Call drains it. Dispose stops the idle timer and the clock sync, disposes the form and
-    /// drops the database and the folder.
+    /// Call drains it. Dispose stops the idle timer and the clock sync, drops unused answers,
+    /// disposes the form and drops the database and the folder.
     /// </summary>
     public sealed class MainForm : IDisposable
     {
@@ -52,6 +57,7 @@ namespace TSLog21.Tests
             options.DatabasePassword = TestDb.Password;
             options.RalroTorCoreUpdaterLastVersion = Form.ProductVersion;
             options.Changes.Clear();
+            if (!Directory.Exists(options.DatabaseLocalPath)) options.DatabaseLocalPath = Path.Combine(Folder, "Data");
             Set("args", new string[0]);
             Set("commonApplicationData", cad);
             Set("optionsData", options);
@@ -70,6 +76,7 @@ namespace TSLog21.Tests
             Set("configurationTSLog21", tslog21 = CONFIGURATION_SETTINGS_TSLOG21.C4D(config.When, config.Data));
             if (!tslog21.Enableprofiles) Get<TabControl>("tcData").TabPages.Remove(Get<TabPage>("tpProfile"));
             Call("LoadTSLog21Setup");
+            Data.Insert(new TRACE(TRACE.ACTION.START, "Program started."));
 
             WORKSTATION workstation = new WORKSTATION { Name = "INSTALL WORKSTATION", When = DateTime.Now, Type = WORKSTATION.TYPE.MONITORING_REMOTE_CLIENT, Enabled = true };
             Data.Insert(workstation);
@@ -132,7 +139,8 @@ namespace TSLog21.Tests
             }
             catch (TargetInvocationException e)
             {
-                throw e.InnerException;
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
             }
             finally
             {
@@ -155,6 +163,17 @@ namespace TSLog21.Tests
         }
 
         /// <summary>
+        /// Selects the items of a list whose text is one of texts (under Mono a list view keeps a
+        /// selection only once it has its window).
+        /// </summary>
+        public static void Select(ListView list, params string[] texts)
+        {
+            list.Handle.ToString();
+            foreach (ListViewItem item in list.Items)
+                item.Selected = texts.Contains(item.Text);
+        }
+
+        /// <summary>
         /// A control of a dialog (or of the form) by name.
         /// </summary>
         public static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true)[0];
@@ -165,24 +184,46 @@ namespace TSLog21.Tests
         public static void Press(Form dialog, string button) => Find<Button>(dialog, button).PerformClick();
 
         /// <summary>
-        /// Answers the next modal form opened on this thread: answer gets it once it is shown.
+        /// The rows of a table that match where, deleted ones included.
         /// </summary>
-        public static void Answer(Action<Form> answer)
+        public long Count(string table, string where)
         {
+            using (MySql.Data.MySqlClient.MySqlConnection c = new MySql.Data.MySqlClient.MySqlConnection(Db.ConnectionString))
+            {
+                c.Open();
+                return (long)new MySql.Data.MySqlClient.MySqlCommand("SELECT COUNT(*) FROM `" + table + "` WHERE " + where, c).ExecuteScalar();
+            }
+        }
+
+        static readonly List<System.Windows.Forms.Timer> pending = new List<System.Windows.Forms.Timer>();
+
+        /// <summary>
+        /// Answers the next modal forms opened on this thread, in the order they open (one opened
+        /// by another's button included): each answer gets its form once it is shown.
+        /// </summary>
+        public static void Answer(params Action<Form>[] answers)
+        {
+            if (answers.Length == 0) return;
             Form[] before = Application.OpenForms.Cast<Form>().ToArray();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !f.InvokeRequired && !before.Contains(f));
                 if (dialog == null) return;
+                pending.Remove(timer);
                 timer.Dispose();
-                answer(dialog);
+                Answer(answers.Skip(1).ToArray());
+                answers[0](dialog);
             };
+            pending.Add(timer);
             timer.Start();
         }
 
         public void Dispose()
         {
+            // Answers a failed test left unused would answer the next test's dialogs.
+            pending.ForEach(t => t.Dispose());
+            pending.Clear();
             FieldInfo idle = Field("IdleTimer");
             ((System.Windows.Forms.Timer)idle.GetValue(null))?.Dispose();
             idle.SetValue(null, null);
