@@ -10,17 +10,6 @@ namespace TSLog21.Tests
     public class ArchiveAlarmTests
     {
         /// <summary>
-        /// Selects the row of a list with this text (under Mono a list view keeps a selection only
-        /// once it has its window).
-        /// </summary>
-        static void Pick(ListView list, string text)
-        {
-            list.Handle.ToString();
-            foreach (ListViewItem item in list.Items)
-                item.Selected = item.Text == text;
-        }
-
-        /// <summary>
         /// The first node of a tree, at any depth, with this text.
         /// </summary>
         static TreeNode Node(TreeNodeCollection nodes, string text)
@@ -61,7 +50,7 @@ namespace TSLog21.Tests
                 Assert.Equal(3, cold.Min);
                 Assert.Single(m.Traces(TRACE.ACTION.INSERTED, "Added profile Cold"));
 
-                Pick(lvProfiles, "Cold");
+                MainForm.Select(lvProfiles, "Cold");
                 MainForm.Answer(f => { MainForm.Find<TextBox>(f, "tbMax").Text = "6"; MainForm.Press(f, "bOk"); });
                 m.Click("bPEdit");
                 Assert.Equal(6, m.Data.Profiles.Single(p => p.Name == "Cold").Max);
@@ -73,13 +62,13 @@ namespace TSLog21.Tests
                 Assert.True(m.Data.Insert(b));
                 FRIDGE f1 = new FRIDGE { Name = "F1", BId = b.Id, PId = cold.Id };
                 Assert.True(m.Data.Insert(f1));
-                Pick(lvProfiles, "INSTALL PROFILE");
-                Pick(lvProfiles, "Cold");
+                MainForm.Select(lvProfiles, "INSTALL PROFILE");
+                MainForm.Select(lvProfiles, "Cold");
                 Assert.False(m.Get<Button>("bPDelete").Enabled);
                 f1.Deleted = true;
                 Assert.True(m.Data.Update(f1));
-                Pick(lvProfiles, "INSTALL PROFILE");
-                Pick(lvProfiles, "Cold");
+                MainForm.Select(lvProfiles, "INSTALL PROFILE");
+                MainForm.Select(lvProfiles, "Cold");
                 Assert.True(m.Get<Button>("bPDelete").Enabled);
                 MainForm.Answer(f => f.DialogResult = DialogResult.Yes);
                 m.Click("bPDelete");
@@ -89,7 +78,7 @@ namespace TSLog21.Tests
                 // A second profile of that name, deleted too, takes a free name.
                 MainForm.Answer(f => { MainForm.Find<TextBox>(f, "tbName").Text = "Cold"; MainForm.Press(f, "bOk"); });
                 m.Click("bPAdd");
-                Pick(lvProfiles, "Cold");
+                MainForm.Select(lvProfiles, "Cold");
                 MainForm.Answer(f => f.DialogResult = DialogResult.Yes);
                 m.Click("bPDelete");
                 Assert.Single(m.Traces(TRACE.ACTION.DELETED, "Profile Cold (2) marked as deleted."));
@@ -110,14 +99,14 @@ namespace TSLog21.Tests
                 });
                 m.Click("bBAdd");
                 Assert.Single(m.Traces(TRACE.ACTION.INSERTED, "Added Group Lab"));
-                Pick(lvBranches, "Lab");
+                MainForm.Select(lvBranches, "Lab");
                 MainForm.Answer(f => { MainForm.Find<TextBox>(f, "tbReference").Text = "R2"; MainForm.Press(f, "bOk"); });
                 m.Click("bBEdit");
                 BRANCH lab = m.Data.Branches.Single();
                 Assert.Equal("R2", lab.Reference);
                 Assert.Equal("Reference was R1", m.Traces(TRACE.ACTION.MODIFIED, "Group Lab changed.").Single().Before);
 
-                Pick(lvBranches, "Lab");
+                MainForm.Select(lvBranches, "Lab");
                 MainForm.Answer(f => { MainForm.Find<TextBox>(f, "tbName").Text = "F1"; MainForm.Press(f, "bOk"); });
                 m.Click("bFAdd");
                 FRIDGE f1 = m.Data.Fridges(lab, false).Single();
@@ -127,7 +116,7 @@ namespace TSLog21.Tests
                 // Hiding detaches the sensor's node; the hidden list shows it.
                 NODE node = new NODE(NODE.TYPE.LORA, "00000000000000A1", 1) { FId = f1.Id };
                 Assert.True(m.Data.Insert(node));
-                Pick(lvFridges, "F1");
+                MainForm.Select(lvFridges, "F1");
                 MainForm.Answer(f => f.DialogResult = DialogResult.Yes);
                 m.Click("bFDelete");
                 Assert.Empty(lvFridges.Items);
@@ -139,14 +128,14 @@ namespace TSLog21.Tests
                 // A node linked again (as the gateway service does) brings the sensor back on edit.
                 node.FId = f1.Id;
                 Assert.True(m.Data.Update(node));
-                Pick(lvFridges, "F1");
+                MainForm.Select(lvFridges, "F1");
                 MainForm.Answer(f => MainForm.Press(f, "bOk"));
                 m.Click("bFEdit");
                 Assert.False(m.Data.Fridges(lab, true).Single().Deleted);
                 Assert.Equal("Deleted set to False", m.Traces(TRACE.ACTION.MODIFIED, "Sensor F1 changed.").Single().After);
                 Assert.Empty(lvFridges.Items);
 
-                Pick(lvBranches, "Lab");
+                MainForm.Select(lvBranches, "Lab");
                 MainForm.Answer(f => f.DialogResult = DialogResult.Yes);
                 m.Click("bBDelete");
                 Assert.Empty(m.Data.Branches);
@@ -179,7 +168,7 @@ namespace TSLog21.Tests
                 Assert.Single(m.Traces(TRACE.ACTION.INSERT, "Added alarm user Anna"));
 
                 // A whole sensor ticked subscribes to its nine kinds; one of them is left out again.
-                Pick(lvAlarmUsers, "Anna");
+                MainForm.Select(lvAlarmUsers, "Anna");
                 MainForm.Answer(f =>
                 {
                     MainForm.Find<TextBox>(f, "tbPhone").Text = "+39 333 1234567";
@@ -201,7 +190,7 @@ namespace TSLog21.Tests
 
                 // Unticked, a subscription is deleted; nothing else changed, nothing is traced.
                 int traces = m.Data.Items(typeof(TRACE)).Count;
-                Pick(lvAlarmUsers, "Anna");
+                MainForm.Select(lvAlarmUsers, "Anna");
                 MainForm.Answer(f =>
                 {
                     TreeView tree = MainForm.Find<TreeView>(f, "tvAlarms");
@@ -213,7 +202,7 @@ namespace TSLog21.Tests
                 Assert.Equal(8, m.Data.AlarmMusks(ALARM_MUSK.DESTINATION.USER_FUNCTION, anna.Id).Count);
                 Assert.Equal(traces, m.Data.Items(typeof(TRACE)).Count);
 
-                Pick(lvAlarmUsers, "Anna");
+                MainForm.Select(lvAlarmUsers, "Anna");
                 MainForm.Answer(f => f.DialogResult = DialogResult.Yes);
                 m.Click("bAlarmUserDelete");
                 Assert.Empty(lvAlarmUsers.Items);
@@ -229,7 +218,7 @@ namespace TSLog21.Tests
                 ALARM_USER anna = new ALARM_USER { Name = "Anna" };
                 Assert.True(m.Data.Insert(anna));
                 m.Call("FillAlarmUsers");
-                Pick(m.Get<ListView>("lvAlarmUsers"), "Anna");
+                MainForm.Select(m.Get<ListView>("lvAlarmUsers"), "Anna");
                 DateTime tuesday = DateTime.Today;
                 while (tuesday.DayOfWeek != DayOfWeek.Tuesday) tuesday = tuesday.AddDays(1);
                 MainForm.Answer(f =>
@@ -297,7 +286,7 @@ namespace TSLog21.Tests
                 Assert.Equal("Night", night.Name);
                 Assert.Single(m.Traces(TRACE.ACTION.INSERT, "Night"));
 
-                Pick(lvAlarmGroups, "Night");
+                MainForm.Select(lvAlarmGroups, "Night");
                 MainForm.Answer(f =>
                 {
                     ListBox lbUsers = MainForm.Find<ListBox>(f, "lbUsers");
@@ -324,7 +313,7 @@ namespace TSLog21.Tests
                 Assert.Equal("Night shift", m.Traces(TRACE.ACTION.UPDATE, "Alarm group description").Single().After);
                 Assert.Equal(ALARM_STATUS.ALARM_TYPE.DATABASE_CONNECTION, m.Data.AlarmMusks(ALARM_MUSK.DESTINATION.ALARM_GROUP, night.Id).Single().Type);
 
-                Pick(lvAlarmGroups, "Night");
+                MainForm.Select(lvAlarmGroups, "Night");
                 MainForm.Answer(f => f.DialogResult = DialogResult.Yes);
                 m.Click("bAlarmGroupDelete");
                 Assert.Empty(lvAlarmGroups.Items);
