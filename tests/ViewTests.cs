@@ -347,9 +347,7 @@ namespace TSLog21.Tests
                 m.Data.Insert(new ERROR { FId = f.Id, When = open, Closed = open, Mode = ERROR.MODE.HUMIDITY, Description = "wet", Correction = "", Note = "" });
                 m.Click("bADRefresh");
                 ListView lvADErrors = m.Get<ListView>("lvADErrors");
-                // Mono keeps a list's selection once it has its window.
-                Assert.NotEqual(IntPtr.Zero, lvADErrors.Handle);
-                lvADErrors.Items[0].Selected = true;
+                MainForm.Select(lvADErrors, lvADErrors.Items[0].Text);
 
                 foreach (USER.LEVEL level in new[] { USER.LEVEL.USER, USER.LEVEL.NONE })
                 {
