@@ -77,14 +77,19 @@ namespace TSLog21.Tests
                 // The chart page and one page of readings, each signed.
                 Assert.True(m.Get<CheckBox>("cbPrintTable").Checked);
                 int signed = 0;
-                Assert.Equal(2, PrintPages(m, page =>
+                Action<System.Drawing.Bitmap> count = page =>
                 {
                     if (Enumerable.Range(0, 850 * 200).Any(i => page.GetPixel(i % 850, 900 + i / 850) == ink)) signed++;
-                }));
+                };
+                Assert.Equal(2, PrintPages(m, count));
                 Assert.Equal(2, signed);
                 Assert.Equal(2, m.Get<int>("PrintingTotalPage"));
+                // Without the table one page, which is also the last one to sign.
                 m.Get<CheckBox>("cbPrintTable").Checked = false;
-                Assert.Equal(1, PrintPages(m, page => { }));
+                m.Get<CONFIGURATION_SETTINGS_USER.SIGNATURE>("pSignature").SignatureMode = CONFIGURATION_SETTINGS_USER.SIGNATURE.SIGNATURE_MODE.LAST;
+                signed = 0;
+                Assert.Equal(1, PrintPages(m, count));
+                Assert.Equal(1, signed);
             }
         }
 

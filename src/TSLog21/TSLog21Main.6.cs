@@ -54,8 +54,8 @@ namespace TSLog21
                     case TSLog21Data.CONFIGURATION_SETTINGS_USER.SIGNATURE.SIGNATURE_MODE.NONE: break;
                     case TSLog21Data.CONFIGURATION_SETTINGS_USER.SIGNATURE.SIGNATURE_MODE.ALWAYS: addSig = true; break;
                     case TSLog21Data.CONFIGURATION_SETTINGS_USER.SIGNATURE.SIGNATURE_MODE.FIRST: addSig = (p == 0); break;
-                    case TSLog21Data.CONFIGURATION_SETTINGS_USER.SIGNATURE.SIGNATURE_MODE.LAST: addSig = (p == t); break;
-                    case TSLog21Data.CONFIGURATION_SETTINGS_USER.SIGNATURE.SIGNATURE_MODE.FIRST_AND_LAST: addSig = (p == 0 || p == t); break;
+                    case TSLog21Data.CONFIGURATION_SETTINGS_USER.SIGNATURE.SIGNATURE_MODE.LAST: addSig = (p == t - 1); break;
+                    case TSLog21Data.CONFIGURATION_SETTINGS_USER.SIGNATURE.SIGNATURE_MODE.FIRST_AND_LAST: addSig = (p == 0 || p == t - 1); break;
                 }
 
                 // k is the footer height in lines and sets the returned top. There are 2 lines by
