@@ -88,6 +88,13 @@ namespace TSLog21.Tests
                 Assert.Equal(root, Settings(m, CONFIGURATION.TYPE.WORKSTATION, m.Data.workstation.Id, CONFIGURATION_SETTINGS_WORKSTATION.C4D).RootFolder);
                 Assert.Equal(root, Trace(m, TRACE.ACTION.SETTINGS_CHANGE, "RootFolder").After);
                 Assert.Equal("Room | Probe", m.Get<TabPage>("tpBranch").Text);
+
+                // What is stored, at login or here, is not traced again.
+                int traces = m.Data.Items(typeof(TRACE)).Count;
+                Page(m, "tpSetup");
+                Page(m, "tpView");
+                Assert.Equal(traces, m.Data.Items(typeof(TRACE)).Count);
+                Assert.Empty(m.Traces(TRACE.ACTION.SETTINGS_CHANGE, "LastUserName"));
             }
         }
 

@@ -429,6 +429,8 @@ namespace TSLog21
             {
               data.AddTrace(TRACE.ACTION.UPDATED, change.What, change.OldValue, change.NewValue);
             }
+            // Loaded again, so the next changes count from what is stored.
+            configurationWorkstation = CONFIGURATION_SETTINGS_WORKSTATION.C4D(configuration.When, configuration.Data);
           }
         }
 

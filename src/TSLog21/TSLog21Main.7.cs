@@ -138,6 +138,8 @@ namespace TSLog21
 						{
 							data.AddTrace(TSLog21Data.TRACE.ACTION.SETTINGS_CHANGE, change.What, change.OldValue, change.NewValue);
 						}
+						// Loaded again, so the next changes count from what is stored.
+						configurationUser = CONFIGURATION_SETTINGS_USER.C4D(configuration.When, configuration.Data);
 					}
 				}
 			}
@@ -195,6 +197,8 @@ namespace TSLog21
 						{
 							data.AddTrace(TSLog21Data.TRACE.ACTION.SETTINGS_CHANGE, change.What, change.OldValue, change.NewValue);
 						}
+						// Loaded again, so the next changes count from what is stored.
+						configurationWorkstation = CONFIGURATION_SETTINGS_WORKSTATION.C4D(configuration.When, configuration.Data);
 					}
 				}
 			}
@@ -307,6 +311,8 @@ namespace TSLog21
 						{
 							data.AddTrace(TSLog21Data.TRACE.ACTION.SETTINGS_CHANGE, change.What, change.OldValue, change.NewValue);
 						}
+						// Loaded again, so the next changes count from what is stored.
+						configurationTSLog21 = CONFIGURATION_SETTINGS_TSLOG21.C4D(configuration.When, configuration.Data);
 					}
 				}
 			}
