@@ -150,10 +150,7 @@ namespace TSLog21.Tests
         [Fact]
         public void TheSmsTestShowsTheSendersErrorAndTheCreditOfTheStoredAccountIsListed()
         {
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            string url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
-            free.Stop();
+            string url = "http://127.0.0.1:" + LicenceServerTests.FreePort() + "/";
             List<string> requests = new List<string>();
             string baseUrl = RalroTor.ALARM_SENDER_SMS_SKEBBY.BASEURL;
             RalroTor.ALARM_SENDER_SMS_SKEBBY.BASEURL = url;

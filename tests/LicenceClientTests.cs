@@ -1,5 +1,3 @@
-using System.Net;
-using System.Net.Sockets;
 using SECURITY;
 using Xunit;
 
@@ -10,11 +8,7 @@ namespace TSLog21.Tests
         [Fact]
         public void WithNoServerListeningTheCheckFailsWithAnException()
         {
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            ushort port = (ushort)((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-
+            ushort port = LicenceServerTests.FreePort();
             LICENSE_CLIENT client = new LICENSE_CLIENT("127.0.0.1", null);
             client.Port = port;
             Assert.False(client.Check());

@@ -10,7 +10,7 @@ namespace TSLog21.Tests
 {
     public class LicenceServerTests
     {
-        static ushort FreePort()
+        internal static ushort FreePort()
         {
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();

@@ -61,7 +61,7 @@ namespace TSLog21.Tests
 
             using (TestDb licences = new TestDb())
             {
-                ushort port = FreePort();
+                ushort port = LicenceServerTests.FreePort();
                 Database serverData = licences.Data.Clone();
                 new Thread(() => new LICENSE_SERVER(serverData, port)) { IsBackground = true }.Start();
                 for (int i = 0; i < 100 && licences.Data.Items(typeof(LICENSE)).Count == 0; i++)
@@ -151,15 +151,6 @@ namespace TSLog21.Tests
                 Assert.True(dialog.IsDisposed || !dialog.Visible);
                 Assert.Equal(new[] { "ann" }, m.Data.Users.Select(u => u.Login));
             }
-        }
-
-        static ushort FreePort()
-        {
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            ushort port = (ushort)((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            return port;
         }
     }
 }
