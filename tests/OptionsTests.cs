@@ -26,6 +26,7 @@ namespace TSLog21.Tests
             Assert.Equal("db.example", loaded.LicenceServerAddress);
             Assert.Empty(loaded.Changes);
             Assert.Null(OptionsData.Load(Path.Combine(folder, "missing")));
+            Directory.Delete(folder, true);
         }
     }
 }

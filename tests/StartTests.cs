@@ -27,6 +27,9 @@ namespace TSLog21.Tests
         {
             string folder = Path.Combine(Path.GetTempPath(), "tslog21-start-" + Path.GetRandomFileName());
             Directory.CreateDirectory(folder);
+            // The start writes its options and settings under the maker's folders: those it makes go again.
+            string[] made = new[] { Environment.SpecialFolder.CommonApplicationData, Environment.SpecialFolder.LocalApplicationData }
+                .Select(f => Path.Combine(Environment.GetFolderPath(f), "Zalnotec")).Where(d => !Directory.Exists(d)).ToArray();
             ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + new Uri(typeof(TSLog21Main).Assembly.CodeBase).LocalPath + "\"")
             {
                 WorkingDirectory = folder,
@@ -43,22 +46,27 @@ namespace TSLog21.Tests
                 Assert.DoesNotContain("Exception", output);
             }
             Directory.Delete(folder, true);
+            foreach (string d in made)
+                if (Directory.Exists(d)) Directory.Delete(d, true);
         }
 
         [Fact]
         public void DatabaseManagerTestsTheServerCreatesTheDatabaseOnceConfirmedAndFindsTheLicenceServer()
         {
-            // The dialog names the program's own database (tslog21, a fixed name): what is there is
-            // put back afterwards.
+            // The dialog names the program's own database (TSLog21, a fixed name): what is there is
+            // put back afterwards; the test starts without it, as on a fresh server.
             string tslog21 = DatabaseMySql.BuildConnectionString("LOCAL", TestDb.Server, TestDb.Port, TestDb.User, TestDb.Password);
             string saved = Path.GetTempFileName();
-            bool existed = new DatabaseMySql().TestDatabase(tslog21) == "";
-            if (existed)
-                using (Database before = new DatabaseMySql(tslog21))
-                    before.Backup(saved, null);
+            bool existed;
+            using (Database before = new DatabaseMySql(tslog21))
+            {
+                existed = before.Connect();
+                if (existed) before.Backup(saved, null);
+            }
 
             using (TestDb licences = new TestDb())
             {
+                licences.Sql("DROP DATABASE IF EXISTS `TSLog21`");
                 ushort port = LicenceServerTests.FreePort();
                 Database serverData = licences.Data.Clone();
                 new Thread(() => new LICENSE_SERVER(serverData, port)) { IsBackground = true }.Start();
@@ -77,8 +85,10 @@ namespace TSLog21.Tests
                         Button bTestConnection = MainForm.Find<Button>(f, "bTestConnection");
                         ListBox lbProcess = MainForm.Find<ListBox>(f, "lbProcess");
                         Assert.True(DatabaseManager.Running);
+                        MainForm.Find<TextBox>(f, "tbMySqlPassword").Text = "wrong";
                         MainForm.Press(f, "bTestConnection");
                         Assert.Equal(Color.Red, bTestConnection.BackColor);
+                        Assert.Contains("Access denied", (string)lbProcess.Items[lbProcess.Items.Count - 1]);
                         MainForm.Find<TextBox>(f, "tbMySqlPassword").Text = TestDb.Password;
                         MainForm.Press(f, "bTestConnection");
                         Assert.Equal(Color.Green, bTestConnection.BackColor);
@@ -115,7 +125,7 @@ namespace TSLog21.Tests
                         using (Database after = new DatabaseMySql(tslog21))
                             after.Restore(saved, null);
                     else
-                        licences.Sql("DROP DATABASE IF EXISTS `tslog21`");
+                        licences.Sql("DROP DATABASE IF EXISTS `TSLog21`");
                     File.Delete(saved);
                 }
             }

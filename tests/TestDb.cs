@@ -6,7 +6,7 @@ using TSLog21Data;
 namespace TSLog21.Tests
 {
     /// <summary>
-    /// A fresh database tslog21_&lt;random&gt; made through the library (CreateDatabase) on the
+    /// A fresh database TSLog21_&lt;random&gt; made through the library (CreateDatabase) on the
     /// test server (127.0.0.1:3306, user tslog21), dropped on Dispose.
     /// </summary>
     public class TestDb : IDisposable
@@ -22,7 +22,7 @@ namespace TSLog21.Tests
 
         public TestDb()
         {
-            Name = "tslog21_" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            Name = "TSLog21_" + Guid.NewGuid().ToString("N").Substring(0, 12);
             MySqlConnectionStringBuilder b = new MySqlConnectionStringBuilder(DatabaseMySql.BuildConnectionString("LOCAL", Server, Port, User, Password));
             b.Database = Name;
             ConnectionString = b.ConnectionString;

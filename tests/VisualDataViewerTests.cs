@@ -47,6 +47,8 @@ namespace TSLog21.Tests
             Assert.Equal("Cold room", loaded.Views[0].Title);
             Assert.Equal(data.Views[0].Image, loaded.Views[0].Image);
             Assert.Equal(data.Views[0].Thumbnail, loaded.Views[0].Thumbnail);
+            Directory.Delete(folder, true);
+            File.Delete(plan);
         }
     }
 }

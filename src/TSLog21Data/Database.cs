@@ -122,7 +122,8 @@ namespace TSLog21Data
         }
 
         /// <summary>
-        /// "" when the database can be opened, else the error text.
+        /// "" when the server can be reached with the user and password (its database need not
+        /// exist yet), else the error text.
         /// </summary>
         public string TestDatabase()
         {
@@ -133,7 +134,10 @@ namespace TSLog21Data
         {
             try
             {
-                using (DbConnection c = NewConnection(connectionString))
+                DbConnectionStringBuilder b = new DbConnectionStringBuilder();
+                b.ConnectionString = connectionString;
+                b.Remove("Database");
+                using (DbConnection c = NewConnection(b.ConnectionString))
                 {
                     c.Open();
                 }

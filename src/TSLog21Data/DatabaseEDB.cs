@@ -25,7 +25,7 @@ namespace TSLog21Data
         public static string BuildConnectionString(string type, string address, int port, string extra)
         {
             string s = type == "LOCAL" ? "TYPE=LOCAL;CONFIGPATH=" + address : "TYPE=REMOTE;ADDRESS=" + address + ";PORT=" + port;
-            s += ";DATABASE=tslog21";
+            s += ";DATABASE=TSLog21";
             return string.IsNullOrEmpty(extra) ? s : s + ";" + extra;
         }
 

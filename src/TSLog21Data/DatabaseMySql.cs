@@ -17,7 +17,7 @@ namespace TSLog21Data
         }
 
         /// <summary>
-        /// The database "tslog21" on server:port; type ("LOCAL" or "REMOTE") changes nothing, the
+        /// The database "TSLog21" on server:port; type ("LOCAL" or "REMOTE") changes nothing, the
         /// server is given either way.
         /// </summary>
         public static string BuildConnectionString(string type, string server, int port, string user, string password)
@@ -25,7 +25,7 @@ namespace TSLog21Data
             MySqlConnectionStringBuilder b = new MySqlConnectionStringBuilder();
             b.Server = server;
             b.Port = (uint)port;
-            b.Database = "tslog21";
+            b.Database = "TSLog21";
             b.UserID = user;
             b.Password = password;
             b.CharacterSet = "utf8mb4";
