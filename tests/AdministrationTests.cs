@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using TSLog21Data;
@@ -77,6 +78,7 @@ namespace TSLog21.Tests
             using (MainForm m = LoggedIn())
             {
                 Assert.True(m.Data.Insert(new WORKSTATION { Name = "PC2", Enabled = true }));
+                m.Get<TextBox>("tbSDPath").Text = Path.Combine(m.Folder, "PC1");
                 MainForm.Answer(f =>
                 {
                     ListBox lbWorkstations = MainForm.Find<ListBox>(f, "lbWorkstations");
@@ -91,6 +93,10 @@ namespace TSLog21.Tests
                 Assert.NotNull(m.Data.Configuration(CONFIGURATION.TYPE.WORKSTATION, m.Data.workstation.Id));
                 Assert.Single(m.Traces(TRACE.ACTION.CONFIGURATION, "Configuration changed"));
                 Assert.Equal("PC2", OptionsData.Load(m.Folder).Workstation);
+                // Its own settings are on the page and its configuration is traced; the dialog starts from it.
+                Assert.Equal(m.Folder, m.Get<TextBox>("tbSDPath").Text);
+                Assert.Single(m.Traces(TRACE.ACTION.INSERTED, "Added CONFIGURATION_SETTINGS_WORKSTATION"));
+                Assert.Same(m.Data.workstation, m.Get<TextBox>("tbSetupWorkstation").Tag);
             }
         }
 
@@ -102,7 +108,18 @@ namespace TSLog21.Tests
                 BRANCH branch = new BRANCH { Name = "Lab" };
                 Assert.True(m.Data.Insert(branch));
                 Assert.True(m.Data.Insert(new FRIDGE { Name = "Fridge 1", BId = branch.Id }));
+                Assert.True(m.Data.Insert(new FRIDGE { Name = "Fridge 2", BId = branch.Id }));
                 ListView list = m.Get<ListView>("lvUsers");
+                Action<Form> limitToFirst = f =>
+                {
+                    MainForm.Find<CheckBox>(f, "cLimited").Checked = true;
+                    MainForm.Answer(p =>
+                    {
+                        MainForm.Find<ListBox>(p, "lbAvailable").SelectedIndex = 0;
+                        MainForm.Press(p, "bOk");
+                    });
+                    MainForm.Press(f, "bAdd");
+                };
 
                 MainForm.Answer(f =>
                 {
@@ -117,6 +134,7 @@ namespace TSLog21.Tests
                         MainForm.Press(p, "bOk");
                     });
                     MainForm.Press(f, "bPassword");
+                    limitToFirst(f);
                     MainForm.Press(f, "bOk");
                 });
                 m.Click("bUAdd");
@@ -124,27 +142,21 @@ namespace TSLog21.Tests
                 Assert.Equal(USER.LEVEL.WRITER, cid.Level);
                 Assert.True(cid.CheckPassword("Valencia#1"));
                 Assert.Single(m.Traces(TRACE.ACTION.INSERTED, "cid"));
+                Assert.Equal(new[] { "Fridge 1" }, m.Data.Permissions(cid).Select(p => p.Fridge));
 
                 MainForm.Select(list, "cid");
                 MainForm.Answer(f =>
                 {
                     MainForm.Find<TextBox>(f, "tbFirstName").Text = "Rodrigo";
-                    MainForm.Find<CheckBox>(f, "cLimited").Checked = true;
-                    MainForm.Answer(p =>
-                    {
-                        ListBox available = MainForm.Find<ListBox>(p, "lbAvailable");
-                        available.SelectedIndex = 0;
-                        MainForm.Press(p, "bOk");
-                    });
-                    MainForm.Press(f, "bAdd");
+                    limitToFirst(f);
                     MainForm.Press(f, "bOk");
                 });
                 m.Click("bUEdit");
                 cid = m.Data.Users.Single(u => u.Login == "cid");
                 Assert.Equal("Rodrigo", cid.FirstName);
                 Assert.Single(m.Traces(TRACE.ACTION.MODIFIED, "cid"));
-                Assert.True(cid.Permitted(m.Data.Permissions(cid), branch, m.Data.Fridges(branch, true)[0]));
-                Assert.False(cid.Permitted(m.Data.Permissions(cid), branch, new FRIDGE { Name = "Fridge 2", BId = branch.Id }));
+                Assert.True(cid.Permitted(m.Data.Permissions(cid), branch, m.Data.Fridges(branch, true)[1]));
+                Assert.False(cid.Permitted(m.Data.Permissions(cid), branch, new FRIDGE { Name = "Fridge 3", BId = branch.Id }));
 
                 bool told = false;
                 MainForm.Select(list, "ann");

@@ -284,7 +284,7 @@ namespace TSLog21.Tests
                 m.Click("bAlarmGroupAdd");
                 ALARM_GROUP night = (ALARM_GROUP)m.Data.Items(typeof(ALARM_GROUP)).Single();
                 Assert.Equal("Night", night.Name);
-                Assert.Single(m.Traces(TRACE.ACTION.INSERT, "Night"));
+                Assert.Single(m.Traces(TRACE.ACTION.INSERT, "Added alarm group Night"));
 
                 MainForm.Select(lvAlarmGroups, "Night");
                 MainForm.Answer(f =>

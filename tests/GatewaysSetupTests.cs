@@ -243,7 +243,7 @@ namespace TSLog21.Tests
                 string refused = null;
                 MainForm.Answer(f =>
                 {
-                    MainForm.Find<TextBox>(f, "tbGateway").Text = "66:77:88:99:aa:bb";
+                    MainForm.Find<NumericUpDown>(f, "nudUsers").Value = 5;
                     MainForm.Find<TextBox>(f, "tbCode").Text = "ABCDEF";
                     MainForm.Answer(message =>
                     {
@@ -255,10 +255,11 @@ namespace TSLog21.Tests
                     Assert.True(f.Visible);
                     MainForm.Press(f, "bCancel");
                 });
-                m.Click("bLicenceAdd");
+                m.Click("bLicenceUpgrade");
                 Assert.Equal("CODE NOT VALID", refused);
                 Assert.Equal(1, m.Data.Items(typeof(LICENSE)).Count);
-                Assert.Single(list.Items);
+                LICENSE listed = (LICENSE)list.Items.Cast<object>().Single();
+                Assert.Equal(new object[] { 3, "not a code" }, new object[] { listed.Count, listed.Hash });
                 Assert.False(Library.Licence.running);
             }
         }

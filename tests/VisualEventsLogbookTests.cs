@@ -400,6 +400,9 @@ namespace TSLog21.Tests
                 m.Db.Sql("UPDATE `BRANCH` SET `Name` = 'Hacked'");
                 m.Db.Sql("DELETE FROM `FRIDGE` WHERE `Name` = 'Fridge 1'");
                 m.Db.Sql("UPDATE `USER` SET `FirstName` = 'Hacked'");
+                PERMISSION permission = PERMISSION.Encode("bob", pharmacy.Name, "Fridge 0");
+                Assert.True(m.Data.Insert(permission));
+                m.Db.Sql("UPDATE `PERMISSION` SET `Fridge` = 'Fridge 2'");
 
                 string[] issues = null;
                 bool addTrace = false;
@@ -410,6 +413,7 @@ namespace TSLog21.Tests
                     MainForm.Find<CheckBox>(f, "cAllTables").Checked = false;
                     MainForm.Find<CheckBox>(f, "cTableBranches").Checked = true;
                     MainForm.Find<CheckBox>(f, "cTableFridges").Checked = true;
+                    MainForm.Find<CheckBox>(f, "cTablePermissions").Checked = true;
                     MainForm.Press(f, "bStart");
                     Button bOk = MainForm.Find<Button>(f, "bOk");
                     Pump(() => bOk.Enabled, ui);
@@ -418,7 +422,7 @@ namespace TSLog21.Tests
                     MainForm.Press(f, "bOk");
                 });
                 m.Click("bVerify");
-                string[] expected = { "BRANCH record " + pharmacy.Id + " was changed outside the program.", "FRIDGE records 2 to 2 are missing." };
+                string[] expected = { "PERMISSION record " + permission.Id + " was changed outside the program.", "BRANCH record " + pharmacy.Id + " was changed outside the program.", "FRIDGE records 2 to 2 are missing." };
                 Assert.Equal(expected, issues);
                 Assert.True(addTrace);
                 Assert.Equal(expected, m.Traces(TRACE.ACTION.HACKED).Select(t => t.What));

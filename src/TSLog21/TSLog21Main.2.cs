@@ -350,6 +350,7 @@ namespace TSLog21
                         workstations = data.Workstations;
                         trace = new TRACE(TRACE.ACTION.UPDATE, "Created install workstation.");
                         data.workstation = workstation;
+                        data.Insert(trace);
                     }
                     else
                     {
@@ -405,6 +406,7 @@ namespace TSLog21
                         data.Insert(_user);
                         users = data.Users;
                         trace = new TRACE(TRACE.ACTION.UPDATE, "Created install user.");
+                        data.Insert(trace);
                     }
                     foreach (USER _user in users)
                     {

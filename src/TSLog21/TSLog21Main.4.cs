@@ -455,7 +455,7 @@ namespace TSLog21
             {
                 if (data.Insert(g))
                 {
-                    data.AddTrace(TRACE.ACTION.INSERT, "Added alarm user " + g.Name, "", "");
+                    data.AddTrace(TRACE.ACTION.INSERT, "Added alarm group " + g.Name, "", "");
                 }
             }
             FillAlarmGroups();

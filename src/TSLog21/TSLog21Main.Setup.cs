@@ -232,12 +232,13 @@ namespace TSLog21
                 configuration.Data = configurationWorkstation.Data;
                 if (data.Insert(configuration))
                 {
-                    data.AddTrace(TRACE.ACTION.INSERTED, "Added " + configurationTSLog21);
+                    data.AddTrace(TRACE.ACTION.INSERTED, "Added " + configurationWorkstation);
                 }
             }
             // The settings are always rebuilt from the stored record, so a freshly inserted
             // default and an existing configuration load through the same path.
             configurationWorkstation = CONFIGURATION_SETTINGS_WORKSTATION.C4D(configuration.When, configuration.Data);
+            LoadWorkstationSetup();
             // The trace records the old workstation name before optionsData is overwritten with
             // the new one.
             data.AddTrace(TRACE.ACTION.CONFIGURATION, "Configuration changed", optionsData.Workstation, ws.Workstation.Name);
@@ -246,6 +247,7 @@ namespace TSLog21
             optionsData.Save(commonApplicationData.ToString());
             data.workstation = ws.Workstation;
             tbWorkstation.Text = tbSetupWorkstation.Text = data.workstation.Name;
+            tbSetupWorkstation.Tag = data.workstation;
         }
         #endregion
         #region Users
@@ -281,6 +283,7 @@ namespace TSLog21
                 return;
             }
             data.Insert(uf.U);
+            data.UpdatePermissions(uf.U, uf.Permissions);
             data.AddTrace(TRACE.ACTION.INSERTED, "Added users " + uf.U.Login);
             FillUsers();
         }

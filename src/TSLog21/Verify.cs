@@ -119,6 +119,12 @@ namespace TSLog21
 				worker.ReportProgress(i);
 				traces = data.Verify(new USER(), hash, id, from, to);
 			}
+			if (table == cTablePermissions)
+			{
+				progress.Enqueue("Permissions");
+				worker.ReportProgress(i);
+				traces = data.Verify(new PERMISSION(), hash, id, from, to);
+			}
 			if (table == cTableBranches)
 			{
 				progress.Enqueue(cTableBranches.Text);

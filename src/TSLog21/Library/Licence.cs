@@ -47,6 +47,10 @@ namespace TSLog21.Library {
             // does not depend on them.
             int id = licence.Id;
             DateTime when = licence.When;
+            // The stored values come back when the code is refused.
+            string mac = licence.MAC, hash = licence.Hash;
+            int count = licence.Count;
+            DateTime expiry = licence.Expiry;
             licence.Id = 0;
             licence.When = new DateTime(2000, 1, 1, 0, 0, 0);
             // The gateway is hashed in upper case. Expiry is cut to midnight so the picker's time
@@ -58,8 +62,11 @@ namespace TSLog21.Library {
             licence.Id = id;
             licence.When = when;
 
-			// The fields above are already written to licence even when the code is rejected.
 			if (!tbCode.Text.Equals(licence.Hash)) {
+                licence.MAC = mac;
+                licence.Count = count;
+                licence.Expiry = expiry;
+                licence.Hash = hash;
                 MessageBox.Show("CODE NOT VALID");
                 return;
             }
