@@ -72,7 +72,7 @@ namespace TSLog21.Tests
                 // The printer dialog was answered; with no printer here the preview is refused.
                 Assert.True(shown);
                 Assert.True(m.Get<CONFIGURATION_SETTINGS_USER.SIGNATURE>("pSignature").SignatureName);
-                Assert.Equal(locRM.GetString("strNoPrinter"), m.Get<ErrorProvider>("epError").GetError(m.Get<Button>("bBranchPrint")));
+                Assert.Equal(locRM.GetString("strNoPrinter"), m.Get<ErrorProvider>("epError").GetError(m.Get<Button>("bADPrint")));
 
                 // The chart page and one page of readings, each signed.
                 Assert.True(m.Get<CheckBox>("cbPrintTable").Checked);

@@ -1,7 +1,9 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Resources;
+using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using TSLog21Data;
@@ -124,8 +126,11 @@ namespace TSLog21.Tests
                 m.Data.Insert(b);
                 PROFILE p = new PROFILE { Name = "P" };
                 m.Data.Insert(p);
-                Sensor(m, b, p, "ZETA");
-                Sensor(m, b, p, "ALPHA");
+                FRIDGE zeta = Sensor(m, b, p, "ZETA");
+                FRIDGE alpha = Sensor(m, b, p, "ALPHA");
+                // Times written as in the United States: "10:05:00 AM" comes before "9:05:00 AM" as text.
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
                 m.AddUser("ann", "Secret#1", USER.LEVEL.ADMINISTRATOR);
                 Assert.True(m.Login("ann", "Secret#1"));
 
@@ -149,6 +154,15 @@ namespace TSLog21.Tests
                 Assert.NotEqual(IntPtr.Zero, lvAlarm.Handle);
                 m.Call("lvAlarm_ColumnClick", lvAlarm, new ColumnClickEventArgs(3));
                 Assert.Equal(new[] { "ALPHA", "ZETA", "COLD" }, Column(lvAlarm, 2));
+
+                // By the When column, in time order.
+                DateTime nine = DateTime.Today.AddDays(-1).AddHours(9).AddMinutes(5);
+                foreach (FRIDGE f in new[] { zeta, alpha })
+                    m.Db.Sql("UPDATE `RECORDING` SET `When` = '" + (f == zeta ? nine : nine.AddHours(1)).ToString("yyyy-MM-dd HH:mm:ss") + "' WHERE `Temperature` = 12 AND `FId` = " + f.Id);
+                m.Call("lvAlarm_DoubleClick", lvAlarm, EventArgs.Empty);
+                m.Call("lvAlarm_ColumnClick", lvAlarm, new ColumnClickEventArgs(0));
+                Assert.Equal(new[] { "ZETA", "ALPHA", "COLD" }, Column(lvAlarm, 2));
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 
@@ -273,6 +287,7 @@ namespace TSLog21.Tests
                 Assert.Contains("C;Y3;X2;K\"F\"", lines);
                 Assert.Contains(lines, l => l.EndsWith(";X2;K\"door\""));
                 Assert.Contains(lines, l => l.EndsWith(";X3;K\"shut\""));
+                Assert.Contains(lines, l => l.EndsWith(";X6;K\"\""));
                 // Readings are numbers with a dot, whatever the culture: eight rows, the fifth 12.
                 string twelve = UNIT.TEMPERATURE.GetValue(12, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
                 string[] readings = lines.Where(l => l.Contains(";X2;K") && !l.Contains("\"")).ToArray();

@@ -101,6 +101,24 @@ namespace TSLog21.Tests
         }
 
         /// <summary>
+        /// A page with room for one row under its header prints the row it starts at and goes on
+        /// after it; after the last row no page follows.
+        /// </summary>
+        static void OneRowPages(MainForm m, string print, string row, int rows)
+        {
+            using (Bitmap b = new Bitmap(10, 10))
+            using (Graphics g = Graphics.FromImage(b))
+            {
+                PrintPageEventArgs page = new PrintPageEventArgs(g, Rectangle.Empty, Rectangle.Empty, null);
+                m.Set(row, 0);
+                Assert.True((bool)m.Call(print, page, 0f, 1f));
+                Assert.Equal(1, m.Get<int>(row));
+                m.Set(row, rows - 1);
+                Assert.False((bool)m.Call(print, page, 0f, 1f));
+            }
+        }
+
+        /// <summary>
         /// Answers the print options, then the print dialog; with no printer the handler shows
         /// its error and leaves the document it made.
         /// </summary>
@@ -240,6 +258,10 @@ namespace TSLog21.Tests
                 Assert.Single(pbMain.Controls);
                 Assert.True(view.NeedSave);
 
+                // A sensor removed in the view window is saved when the program closes.
+                m.Call("TSLog21Main_FormClosing", m.Form, new FormClosingEventArgs(CloseReason.UserClosing, false));
+                Assert.Single(VisualData.Load(folder).Views[0].Sensors);
+
                 // A click on fridge 1's button hides the view and shows that fridge's data.
                 sensor.PerformClick();
                 Assert.False(form.Visible);
@@ -343,6 +365,7 @@ namespace TSLog21.Tests
                 Assert.True(pages > 1);
                 Assert.Equal(pages - 1, m.Get<int>("evPrintPage"));
                 Assert.Equal(63, m.Get<int>("evPrintRow"));
+                OneRowPages(m, "evPrint", "evPrintRow", 63);
 
                 // Once all are viewed the badge goes.
                 m.Db.Sql("UPDATE `EVENT` SET `Viewer` = 'Ann Smith'");
@@ -382,6 +405,7 @@ namespace TSLog21.Tests
                 Assert.True(pages > 1);
                 Assert.Equal(pages - 1, m.Get<int>("lbPrintPage"));
                 Assert.Equal(all, m.Get<int>("lbPrintRow"));
+                OneRowPages(m, "lbPrint", "lbPrintRow", all);
             }
         }
 

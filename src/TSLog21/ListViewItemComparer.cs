@@ -1,10 +1,11 @@
+using System;
 using System.Collections;
 using System.Windows.Forms;
 
 namespace TSLog21
 {
     /// <summary>
-    /// Sorts list view items by the text of one column.
+    /// Sorts list view items by the text of one column, or by time where both texts are times.
     /// </summary>
     public class ListViewItemComparer : IComparer
     {
@@ -17,7 +18,11 @@ namespace TSLog21
 
         public int Compare(object x, object y)
         {
-            return string.Compare(Text((ListViewItem)x), Text((ListViewItem)y));
+            string a = Text((ListViewItem)x), b = Text((ListViewItem)y);
+            // Times (the When column) compare as times, not as text.
+            DateTime ta, tb;
+            if (DateTime.TryParse(a, out ta) && DateTime.TryParse(b, out tb)) return DateTime.Compare(ta, tb);
+            return string.Compare(a, b);
         }
 
         // An item with fewer sub-items than the column sorts as empty.

@@ -675,7 +675,7 @@ namespace TSLog21
             // TEST FOR SAVE VISUAL DATA
             if (LastTabPageWasSetup) SaveSetup();
 
-            if (VisualDataViewer.NeedSave)
+            if (VisualDataViewer.NeedSave || (visualViewForm != null && visualViewForm.ucVisualView.NeedSave))
             {
                 visualData = VisualDataViewer.get();
                 string folder = Path.Combine(configurationWorkstation.RootFolder, "VisualData");

@@ -482,7 +482,7 @@ namespace TSLog21
             {
                 if (!printDocument.PrinterSettings.IsValid)
                 {
-                    epError.SetError(bBranchPrint, locRM.GetString("strNoPrinter"));
+                    epError.SetError(bADPrint, locRM.GetString("strNoPrinter"));
                 }
                 else
                 {

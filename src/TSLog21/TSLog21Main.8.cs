@@ -85,8 +85,9 @@ namespace TSLog21
                         }
                         g.DrawString(lvLogBook.Items[lbPrintRow].SubItems[c].Text, f, b1, r, lf);
                     }
-                    // is there enough room in page to print next row?
-                    if (y + cellHeight * 2 > b) return true;
+                    // is there enough room in page to print next row? The next page starts after
+                    // this one, and there is none when this was the last.
+                    if (y + cellHeight * 2 > b) return ++lbPrintRow < lvLogBook.Items.Count;
                     // advance to next row
                     lbPrintRow++;
                     y += cellHeight;
@@ -603,8 +604,9 @@ namespace TSLog21
 
                         g.DrawString(lvEvents.Items[evPrintRow].SubItems[c].Text, f, b1, r, lf);
                     }
-                    // is there enough room in page to print next row?
-                    if (y + cellHeight * 2 > b) return true;
+                    // is there enough room in page to print next row? The next page starts after
+                    // this one, and there is none when this was the last.
+                    if (y + cellHeight * 2 > b) return ++evPrintRow < lvEvents.Items.Count;
                     // advance to next row
                     evPrintRow++;
                     y += cellHeight;

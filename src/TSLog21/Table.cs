@@ -279,7 +279,8 @@ namespace TSLog21
                                 break;
                         }
                         writer.WriteLine("C;Y" + Y.ToString() + ";X5;K\"" + value + "\"");
-                        writer.WriteLine("C;Y" + Y.ToString() + ";X6;K\"" + item.Closed.ToString() + "\"");
+                        // An open one (Closed equals When) leaves the cell empty, as the list does.
+                        writer.WriteLine("C;Y" + Y.ToString() + ";X6;K\"" + (item.Closed != item.When ? item.Closed.ToString() : "") + "\"");
                         Y++;
                     }
                 }
