@@ -34,15 +34,24 @@ namespace RalroTor
                 // Disabling the form stops Ok from being clicked again while setup runs.
                 this.Enabled = false;
 
-                // Each setup step is awaited before the next one starts, so they run strictly in
-                // this order.
-                await API.setAdminPassword();
-                await API.getOrCreateOrganization();
-                await API.getOrCreateNetworkServer();
-                await API.ClearGatewayServiceList();
-                await API.getOrCreateServiceProfile();
-                await API.getOrCreateDeviceProfile();
-                await API.getOrCreateApplication();
+                try
+                    {
+                    // Each setup step is awaited before the next one starts, so they run strictly in
+                    // this order.
+                    await API.setAdminPassword();
+                    await API.getOrCreateOrganization();
+                    await API.getOrCreateNetworkServer();
+                    await API.ClearGatewayServiceList();
+                    await API.getOrCreateServiceProfile();
+                    await API.getOrCreateDeviceProfile();
+                    await API.getOrCreateApplication();
+                    }
+                catch (Exception ex)
+                    {
+                    this.Enabled = true;
+                    MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                    }
 
                 this.Enabled = true;
 
