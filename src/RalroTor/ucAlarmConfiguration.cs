@@ -36,6 +36,10 @@ namespace RalroTor
       this.configuration = configuration;
       Data2Control();
     }
+    private static decimal Clamp(NumericUpDown nud, decimal value)
+    {
+      return Math.Max(nud.Minimum, Math.Min(nud.Maximum, value));
+    }
     private void Data2Control()
     {
       // If the stored data cannot be turned into alarm settings, defaults are shown and also used
@@ -60,14 +64,14 @@ namespace RalroTor
         if (cbAlarmLanguage.SelectedItem == null) cbAlarmLanguage.SelectedIndex = 0;
         // Durations are shown in whole hours, and any fraction is dropped. For example, 36.5 hours
         // shows as 36.
-        nudMaxAlarmAge.Value = (uint)als.Alarm_max_age.TotalHours;
-        nudSystemMessageInterval.Value = (uint)als.Alarm_system_Interval.TotalHours;
+        nudMaxAlarmAge.Value = Clamp(nudMaxAlarmAge, (uint)als.Alarm_max_age.TotalHours);
+        nudSystemMessageInterval.Value = Clamp(nudSystemMessageInterval, (uint)als.Alarm_system_Interval.TotalHours);
         DateTime systemTime = DateTime.Now;
         // The picker shows time only, so the stored date is replaced by today. A stored offset of
         // 14:15:00 on any date displays as today 14:15:00.
         dtpSystemMessageOffset.Value = new DateTime(systemTime.Year, systemTime.Month, systemTime.Day, als.Alarm_system_Offset.Hour, als.Alarm_system_Offset.Minute, als.Alarm_system_Offset.Second);
-        nudAlarmNodeTimeout.Value = (uint)als.Alarm_node_timeout.TotalHours;
-        nudAlarmGatewayTimeout.Value = (uint)als.Alarm_gateway_timeout.TotalHours;
+        nudAlarmNodeTimeout.Value = Clamp(nudAlarmNodeTimeout, (uint)als.Alarm_node_timeout.TotalHours);
+        nudAlarmGatewayTimeout.Value = Clamp(nudAlarmGatewayTimeout, (uint)als.Alarm_gateway_timeout.TotalHours);
 
         // The enable flags are indexed by ALARM, TRACE and EVENT. Each row of switches maps to one
         // index, and each switch must match the same field name used in Control2Data.
