@@ -14,6 +14,9 @@ namespace TSLog21
     private ResourceManager locRM = null;
     private ERROR E = null;
     private FRIDGE F = null;
+    // Set when the Close button closed the deviation in this dialog; undone unless OK ends it.
+    private bool closedHere = false;
+    private ERROR.MODE modeBefore;
 
     private System.Windows.Forms.Button bOk;
     private System.Windows.Forms.Button bCancel;
@@ -92,6 +95,8 @@ namespace TSLog21
       {
         // Closing needs both a description and a correction. The mode is written here only while
         // the options are still editable.
+        modeBefore = E.Mode;
+        closedHere = true;
         E.Closed = DateTime.Now;
         if (rModeNone.Enabled)
         {
@@ -124,6 +129,15 @@ namespace TSLog21
         if (rModeDeltaPressure.Checked) E.Mode = ERROR.MODE.DELTA_PRESSURE;
         // In a modal dialog, setting DialogResult closes the form.
         this.DialogResult = DialogResult.OK;
+      }
+    }
+
+    private void Error_FormClosing(object sender, FormClosingEventArgs e)
+    {
+      if (closedHere && this.DialogResult != DialogResult.OK)
+      {
+        E.Closed = E.When;
+        E.Mode = modeBefore;
       }
     }
 
@@ -341,6 +355,7 @@ namespace TSLog21
       this.ShowIcon = false;
       this.ShowInTaskbar = false;
       this.Load += new System.EventHandler(this.Error_Load);
+      this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Error_FormClosing);
       ((System.ComponentModel.ISupportInitialize)(this.epError)).EndInit();
       this.ResumeLayout(false);
       this.PerformLayout();
