@@ -646,6 +646,7 @@ namespace TSLog21
                     catch (Exception E)
                     {
                         System.Console.WriteLine(E.Message);
+                        MessageBox.Show(E.Message);
                     }
                 }
                 else
@@ -659,17 +660,22 @@ namespace TSLog21
                             (hit.Series.Points[hit.PointIndex].Tag is ERROR))
                         {
                             ERROR ERROR = (ERROR) hit.Series.Points[hit.PointIndex].Tag;
-                            // The mode and the open state are saved before the dialog, which edits
-                            // ERROR in place, so the code can tell afterwards whether anything
-                            // worth saving changed.
+                            // The mode, the open state, the description, the correction and the
+                            // note are saved before the dialog, which edits ERROR in place, so the
+                            // code can tell afterwards whether anything worth saving changed.
                             ERROR.MODE M = ERROR.Mode;
                             bool R = (ERROR.When == ERROR.Closed);
+                            string D = ERROR.Description;
+                            string C = ERROR.Correction;
+                            string N = ERROR.Note;
                             Error DLG = new Error(locRM, ERROR, A.F);
                             if (DLG.ShowDialog() == DialogResult.OK)
                             {
-                                // Only a change of mode or of open/closed state is written and
-                                // traced. Edits to other fields alone are not saved here.
-                                if ((ERROR.Mode != M) || (R != (ERROR.When == ERROR.Closed)))
+                                // A change of mode, open/closed state, description, correction or
+                                // note is written and traced.
+                                if ((ERROR.Mode != M) || (R != (ERROR.When == ERROR.Closed)) ||
+                                    !Equals(ERROR.Description, D) || !Equals(ERROR.Correction, C) ||
+                                    !Equals(ERROR.Note, N))
                                 {
                                     data.Update(ERROR);
                                     data.AddTrace(TRACE.ACTION.CHANGE_ERROR, "Error " + ERROR.Description + " changed.",
