@@ -53,12 +53,19 @@ namespace TSLog21.Library {
         /// </summary>
         public void Set(Analysis analysis, DATALOGGER sensor, bool batteryCheck, double batteryCheckEmpty, double batteryCheckFull) {
             // With no analysis, or none of the three quantities flagged, every child control is
-            // hidden, including the battery gauge and the divider panel; nothing later makes pDiv
-            // visible again.
+            // hidden, including the battery gauge and the divider panel; the next call with a
+            // flagged analysis shows pDiv again.
             if (analysis == null || (!analysis.F.DeltaPressure && !analysis.F.Temperature && !analysis.F.Humidity))
                 foreach (Control c in Controls)
                     c.Visible = false;
             else {
+                if (!pDiv.Visible)
+                    pDiv.Visible = true;
+                if (!lAMax.Visible)
+                    lAMax.Visible = true;
+                if (!lAMin.Visible)
+                    lAMin.Visible = true;
+
                 if (analysis.F.DeltaPressure) {
                     // Visibility is only written when it differs from the wanted state, so
                     // repeated calls don't assign unchanged values; the same pattern holds
@@ -178,9 +185,25 @@ namespace TSLog21.Library {
                                 lAVMin2.Visible = false;
                         }
                     }
+                    else {
+                        if (lStatus1.Visible)
+                            lStatus1.Visible = false;
+                        if (lVStatus1.Visible)
+                            lVStatus1.Visible = false;
+                        if (lUnit1.Visible)
+                            lUnit1.Visible = false;
+                        if (lVMax1.Visible)
+                            lVMax1.Visible = false;
+                        if (lVMin1.Visible)
+                            lVMin1.Visible = false;
+                        if (lAVMax1.Visible)
+                            lAVMax1.Visible = false;
+                        if (lAVMin1.Visible)
+                            lAVMin1.Visible = false;
+                    }
                     
-                    // When temperature is not flagged, column 1 is not touched here and keeps
-                    // whatever text and visibility it had before.
+                    // When temperature is not flagged, column 1 has been hidden by the block
+                    // above.
                     if (analysis.F.Humidity) {
                         if (!lStatus2.Visible)
                             lStatus2.Visible = true;
