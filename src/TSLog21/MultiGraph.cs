@@ -546,7 +546,7 @@ namespace TSLog21
                         cpba.BorderWidth = 1.0f;
                         cpba.Label = " Avg MKT " + UNIT.TEMPERATURE.GetValue(mktsum / mktc) + UNIT.TEMPERATURE.Unit;
                         radChartView1.Annotations.Add(cpba);
-                    } else
+                    } else if (mktc == 1)
                     {
                         // With a single fridge, the minimum equals its only MKT value, so one line
                         // is drawn.
