@@ -108,6 +108,7 @@ namespace TSLog21
             string commandPath = "/etc/chirpstack-gateway-bridge/chirpstack-gateway-bridge.toml";
             string localPath = Path.Combine(Path.GetTempPath(), "chirpstack-gateway-bridge.toml");
             SshClient ssh = new SshClient(IP_Address, User, Password);
+            string originalMode = "";
             // Makes up to seven attempts (i = 0..6) before rethrowing; the chmod must succeed so
             // that SFTP, running as the login user, can overwrite the root-owned file below.
             for (int i = 0; ; i++)
@@ -115,6 +116,7 @@ namespace TSLog21
                 try
                 {
                     ssh.Connect();
+                    if (originalMode == "") originalMode = ssh.RunCommand("stat -c %a " + commandPath).Result.Trim();
                     ssh.RunCommand("sudo chmod 777 " + commandPath);
                     Thread.Sleep(100);
                     ssh.Disconnect();
@@ -130,9 +132,9 @@ namespace TSLog21
 
             SftpClient sftp = new SftpClient(IP_Address, User, Password);
             sftp.Connect();
-            // OpenWrite does not truncate, so a shorter download than a previous temp file would
-            // leave stale trailing bytes before ReadAllText.
-            using (Stream fileStream = File.OpenWrite(localPath))
+            // Create truncates any previous temp file, so no stale trailing bytes are left before
+            // ReadAllText.
+            using (Stream fileStream = File.Create(localPath))
             {
                 sftp.DownloadFile(commandPath, fileStream);
             }
@@ -149,6 +151,9 @@ namespace TSLog21
                 }                
             }
             sftp.Disconnect();
+            ssh.Connect();
+            ssh.RunCommand("sudo chmod " + originalMode + " " + commandPath);
+            ssh.Disconnect();
         }
 
         public void UploadDirectory(SftpClient sftp, string localPath, string remotePath)
