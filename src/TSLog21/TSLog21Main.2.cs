@@ -209,7 +209,7 @@ namespace TSLog21
                         switch (optionsData.DatabaseMode)
                         {
                             case OptionsData.DATABASEMODE.EDB:
-                                using (Database database = new DatabaseEDB(DatabaseEDB.BuildConnectionString(optionsData.DatabaseType, optionsData.DatabaseLocalPath, optionsData.DatabaseServerPort, "")))
+                                using (Database database = new DatabaseEDB(optionsData.DatabaseType == "LOCAL" ? DatabaseEDB.BuildConnectionString(optionsData.DatabaseType, optionsData.DatabaseLocalPath, optionsData.DatabaseServerPort, "") : DatabaseEDB.BuildConnectionString(optionsData.DatabaseType, optionsData.DatabaseRemoteServerAddress, optionsData.DatabaseServerPort, "")))
                                 {
                                     database.Connect();
                                     if (database.UpgradeDatabaseRequired())
@@ -264,8 +264,13 @@ namespace TSLog21
                                 break;
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        SplashVisible(false);
+                        MessageBox.Show(ex.Message, locRM.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        Application.Exit();
+                        Exit = true;
+                        return;
                     }
 
                     switch (optionsData.DatabaseMode)
