@@ -362,7 +362,7 @@ namespace TSLog21
           if (!SECURITY.GHOST.Ghost(tbPassword.Text))
           { 
             // Invalidity check
-            if (ModifierKeys != Keys.Shift && !user.IsValid(VERSION.Last()))
+            if (!user.IsValid(VERSION.Last()))
             {
               epError.SetError(cbUser, locRM.GetString("strUserNotValid"));
               data.AddTrace(TRACE.ACTION.FAILED_LOGIN, "User " + cbUser.Text + " login failed. User not valid.", "", "");
