@@ -348,10 +348,6 @@ namespace TSLog21
             // GetChanges compares against it afterwards.
             ChangesReporter reporter = new ChangesReporter(user);
 
-            // Permission count before editing. After OK, permissions are saved only when the count
-            // differs, so an edit that swaps permissions but keeps the count is not written.
-            int iOldSize = data.Permissions(user).Count;
-
             UserForm uf = new UserForm(data.user.Level, user, data, locRM, logins, true);
             if (uf.ShowDialog() != DialogResult.OK) return;
 
@@ -374,10 +370,7 @@ namespace TSLog21
                         change.Key + " set to " + change.Value.After?.ToString());
                 }
             }
-            if (iOldSize != vNewPermissions.Count)
-            {
-                data.UpdatePermissions(user, vNewPermissions);
-            }
+            data.UpdatePermissions(user, vNewPermissions);
         }
 
         #endregion
@@ -759,7 +752,8 @@ namespace TSLog21
                             // the file is not held open by the button.
                             using (FileStream fs = new FileStream(files[0], FileMode.Open, FileAccess.Read))
                             {
-                                b.BackgroundImage = System.Drawing.Image.FromStream(fs);
+                                using (System.Drawing.Image img = System.Drawing.Image.FromStream(fs))
+                                    b.BackgroundImage = new System.Drawing.Bitmap(img);
                             }
                         }
                     }
