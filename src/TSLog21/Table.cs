@@ -261,9 +261,9 @@ namespace TSLog21
                         // a row, so rows stay contiguous.
                         if (item.When < A.Begin || item.When > A.End) continue;
                         writer.WriteLine("C;Y" + Y.ToString() + ";X1;K\"" + item.When.ToString() + "\"");
-                        writer.WriteLine("C;Y" + Y.ToString() + ";X2;K\"" + item.Description + "\"");
-                        writer.WriteLine("C;Y" + Y.ToString() + ";X3;K\"" + item.Correction + "\"");
-                        writer.WriteLine("C;Y" + Y.ToString() + ";X4;K\"" + item.Note + "\"");
+                        writer.WriteLine("C;Y" + Y.ToString() + ";X2;K\"" + SylkText(item.Description) + "\"");
+                        writer.WriteLine("C;Y" + Y.ToString() + ";X3;K\"" + SylkText(item.Correction) + "\"");
+                        writer.WriteLine("C;Y" + Y.ToString() + ";X4;K\"" + SylkText(item.Note) + "\"");
                         string value = string.Empty;
                         // An unrecognised mode leaves the cell empty.
                         switch (item.Mode)
@@ -345,6 +345,13 @@ namespace TSLog21
             {
                 if (writer != null) writer.Close();
             }
+        }
+
+        // Doubles semicolons and double quotes so free text stays inside one SYLK text cell.
+        private static string SylkText(string s)
+        {
+            if (s == null) return string.Empty;
+            return s.Replace(";", ";;").Replace("\"", "\"\"");
         }
 
         /// <summary>
