@@ -80,10 +80,12 @@ namespace TSLog21
 				if (ntables == 0)
 				{
 					tbLog.AppendText("No table selected\r\n");
+					bCancel.Enabled = bOk.Enabled = true;
 				}
 				else if (!cCheckHash.Checked && !cCheckId.Checked)
 				{
 					tbLog.AppendText("No check selected\r\n");
+					bCancel.Enabled = bOk.Enabled = true;
 				}
 				else
 				{
@@ -259,6 +261,13 @@ namespace TSLog21
 		{
 			bCancel.Enabled = bOk.Enabled = true;
 
+			// an incomplete run offers no issues for the trace
+			if (e.Error != null || e.Cancelled)
+			{
+				tbLog.AppendText(e.Error != null ? e.Error.Message + "\r\n" : "Cancelled\r\n");
+				traces = null;
+			}
+
 			// logbook --  add errors found
 			if (traces != null)
 			{
@@ -313,7 +322,7 @@ namespace TSLog21
 			this.lvLogBook.EndUpdate();
 			// The add-to-trace option is only shown, and ticked by default, when at least one
 			// issue was found.
-			cAddTrace.Checked = cAddTrace.Visible = traces.Count > 0;
+			cAddTrace.Checked = cAddTrace.Visible = traces != null && traces.Count > 0;
 		}
 
 		private void bOk_Click(object sender, EventArgs e)
