@@ -14,10 +14,10 @@ namespace TSLog21.Visualizer
         private VisualData visualData;
         public bool NeedSave;
         /// <summary>
-        /// This field is static, so all instances share one updater. Calling set or Dispose on one
-        /// view replaces or stops live updates for every other view.
+        /// Each view owns its own updater. Calling set or Dispose on one view replaces or stops
+        /// only that view's live updates.
         /// </summary>
-        private static LiveUpdater liveUpdater;
+        private LiveUpdater liveUpdater;
         private Dictionary<string, Image> images;
         private Point LastRightMouseDown;
         private Point ButtonMouseDownLocation;
@@ -71,6 +71,7 @@ namespace TSLog21.Visualizer
             InitializeComponent();
             tToggleUnit.Enabled = true;
             images = new Dictionary<string, Image>();
+            Disposed += (s, e) => ((IDisposable)this).Dispose();
         }
         private void set(Image[] statusImages = null)
         {
@@ -278,8 +279,8 @@ namespace TSLog21.Visualizer
             this.data = data;
             if (liveUpdater != null)
             {
-                // The previous updater is disposed before a new one is created, so only one
-                // updater ever exists. It works on a copy of the database from data.Clone().
+                // The previous updater is disposed before a new one is created, so the view
+                // has only one updater. It works on a copy of the database from data.Clone().
                 liveUpdater.Dispose();
                 liveUpdater = null;
             }
@@ -310,7 +311,7 @@ namespace TSLog21.Visualizer
                     // This must use the same letterbox branch as TranslateZoomMousePosition, so
                     // that X/Y stored as fractions of the image map back to where the marker was
                     // dropped. VS.X and VS.Y are fractions of the image size, normally 0..1. The
-                    // marker is centred on the point by subtracting half of bSample's size.
+                    // marker is centred on the point by subtracting half of its own size.
                     float image_ratio = (float)pbMain.Image.Width / pbMain.Image.Height;
                     float this_ratio = (float)this.Width / this.Height;
 
@@ -319,13 +320,13 @@ namespace TSLog21.Visualizer
                         // On the full-width axis the fraction scales pbMain's width directly. On
                         // the other axis the band offset (Height - Width/ratio)/2 is added. This
                         // assumes pbMain fills the control.
-                        Left = (int)(pbMain.Width * VS.X) - bSample.Width / 2;
-                        Top = (int)((float)this.Width / image_ratio * VS.Y + (this.Height - (float)this.Width / image_ratio) / 2f - bSample.Height / 2);
+                        Left = (int)(pbMain.Width * VS.X) - S.Width / 2;
+                        Top = (int)((float)this.Width / image_ratio * VS.Y + (this.Height - (float)this.Width / image_ratio) / 2f - S.Height / 2);
                     }
                     else
                     {
-                        Top = (int)(pbMain.Height * VS.Y) - bSample.Height / 2;
-                        Left = (int)(image_ratio * (float)this.Height * VS.X + (this.Width - image_ratio * (float)this.Height) / 2f - bSample.Width / 2);
+                        Top = (int)(pbMain.Height * VS.Y) - S.Height / 2;
+                        Left = (int)(image_ratio * (float)this.Height * VS.X + (this.Width - image_ratio * (float)this.Height) / 2f - S.Width / 2);
                     }
                     S.Location = new Point(Left, Top);
                     if (VS.Mode == VisualSensor.MODE.PLACEHOLDER)
@@ -771,7 +772,7 @@ namespace TSLog21.Visualizer
         }
         /// <summary>
         /// This explicit IDisposable implementation runs only when the control is cast to
-        /// IDisposable. Control.Dispose does not call it.
+        /// IDisposable. Control.Dispose reaches it through the Disposed handler set in the constructor.
         /// </summary>
         void IDisposable.Dispose()
         {
