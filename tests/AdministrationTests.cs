@@ -149,6 +149,9 @@ namespace TSLog21.Tests
                 {
                     MainForm.Find<TextBox>(f, "tbFirstName").Text = "Rodrigo";
                     limitToFirst(f);
+                    // Fridge 1 swapped for Fridge 2: as many permissions as before.
+                    MainForm.Find<ListBox>(f, "lbPermissions").SelectedItem = "Lab | Fridge 1";
+                    MainForm.Press(f, "bRemove");
                     MainForm.Press(f, "bOk");
                 });
                 m.Click("bUEdit");
@@ -156,6 +159,7 @@ namespace TSLog21.Tests
                 Assert.Equal("Rodrigo", cid.FirstName);
                 Assert.Single(m.Traces(TRACE.ACTION.MODIFIED, "cid"));
                 Assert.True(cid.Permitted(m.Data.Permissions(cid), branch, m.Data.Fridges(branch, true)[1]));
+                Assert.False(cid.Permitted(m.Data.Permissions(cid), branch, m.Data.Fridges(branch, true)[0]));
                 Assert.False(cid.Permitted(m.Data.Permissions(cid), branch, new FRIDGE { Name = "Fridge 3", BId = branch.Id }));
 
                 bool told = false;

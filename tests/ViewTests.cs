@@ -252,7 +252,7 @@ namespace TSLog21.Tests
             {
                 FRIDGE f = View(m, USER.LEVEL.WRITER);
                 DateTime open = DateTime.Now.AddMinutes(-30);
-                m.Data.Insert(new ERROR { FId = f.Id, When = open, Closed = open, Mode = ERROR.MODE.TEMPERATURE, Description = "door", Correction = "shut", Note = "" });
+                m.Data.Insert(new ERROR { FId = f.Id, When = open, Closed = open, Mode = ERROR.MODE.TEMPERATURE, Description = "door", Correction = "shut", Note = "ajar; seen" });
                 string file = Path.Combine(m.Folder, "export.slk");
                 bool shown = false;
                 MainForm.Answer(t =>
@@ -287,6 +287,7 @@ namespace TSLog21.Tests
                 Assert.Contains("C;Y3;X2;K\"F\"", lines);
                 Assert.Contains(lines, l => l.EndsWith(";X2;K\"door\""));
                 Assert.Contains(lines, l => l.EndsWith(";X3;K\"shut\""));
+                Assert.Contains(lines, l => l.EndsWith(";X4;K\"ajar;; seen\""));
                 Assert.Contains(lines, l => l.EndsWith(";X6;K\"\""));
                 // Readings are numbers with a dot, whatever the culture: eight rows, the fifth 12.
                 string twelve = UNIT.TEMPERATURE.GetValue(12, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
@@ -314,6 +315,15 @@ namespace TSLog21.Tests
                     });
                     DoubleClick(chart, "sT");
                     Assert.Single(chart.Series["sOpenT"].Points);
+
+                    // A correction typed on its marker is stored with OK alone.
+                    MainForm.Answer(e =>
+                    {
+                        MainForm.Find<TextBox>(e, "tbCorrection").Text = "door open";
+                        MainForm.Press(e, "bOk");
+                    });
+                    DoubleClick(chart, "sOpenT");
+                    Assert.Equal("door open", m.Data.Errors(f).Single().Correction);
 
                     // Closed on its marker: it moves to the closed ones.
                     MainForm.Answer(e =>
@@ -346,7 +356,7 @@ namespace TSLog21.Tests
                 Assert.Equal("door shut", error.Correction);
                 Assert.NotEqual(error.When, error.Closed);
                 Assert.Single(m.Traces(TRACE.ACTION.ADD_ERROR));
-                Assert.Single(m.Traces(TRACE.ACTION.CHANGE_ERROR, "too warm"));
+                Assert.Equal(2, m.Traces(TRACE.ACTION.CHANGE_ERROR, "too warm").Length);
                 // The view took the new non-conformity in.
                 Assert.Equal(new[] { "too warm" }, Column(m.Get<ListView>("lvADErrors"), 2));
             }
@@ -370,6 +380,17 @@ namespace TSLog21.Tests
                     Assert.False(Opens(() => m.Call("lvADErrors_DoubleClick", lvADErrors, EventArgs.Empty)));
                 }
                 m.Data.user.Level = USER.LEVEL.CHECKOUT;
+                // Closed, then cancelled: the listed one stays open.
+                MainForm.Answer(e =>
+                {
+                    MainForm.Find<TextBox>(e, "tbCorrection").Text = "dried";
+                    MainForm.Press(e, "bClose");
+                    MainForm.Press(e, "bCancel");
+                });
+                m.Call("lvADErrors_DoubleClick", lvADErrors, EventArgs.Empty);
+                ERROR listed = (ERROR)lvADErrors.SelectedItems[0].Tag;
+                Assert.Equal(listed.When, listed.Closed);
+
                 MainForm.Answer(e =>
                 {
                     MainForm.Find<TextBox>(e, "tbCorrection").Text = "dried";
