@@ -818,7 +818,15 @@ namespace TSLog21
             if ((IP != "") && (password != ""))
             {
               LoRaNode.LoRaAPI API = new LoRaNode.LoRaAPI(IP, password);
-              await API.deleteDevice(node.UId);
+              try
+              {
+                await API.deleteDevice(node.UId);
+              }
+              catch (Exception ex)
+              {
+                MessageBox.Show(ex.Message, locRM.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                break;
+              }
             }
           }
         }
