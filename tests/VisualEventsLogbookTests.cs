@@ -192,7 +192,7 @@ namespace TSLog21.Tests
         }
 
         /// <summary>
-        /// Stops the live updates (one updater for all views) and drops the window.
+        /// Stops the view's live updates and drops the window.
         /// </summary>
         static void Close(VisualViewForm form)
         {
