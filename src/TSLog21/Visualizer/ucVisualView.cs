@@ -64,7 +64,7 @@ namespace TSLog21.Visualizer
             if (liveUpdater != null)
                 liveUpdater.SetMaxDelay(DelayMinutes);
         }
-        private bool test = false;
+        private bool dragged = false;
         public ucVisualView()
         {
             Init();
@@ -439,7 +439,7 @@ namespace TSLog21.Visualizer
             }
             if (e.Button == MouseButtons.Left)
             {
-                test = false;
+                dragged = false;
                 ButtonMouseDownLocation = e.Location;
             }
         }
@@ -448,7 +448,7 @@ namespace TSLog21.Visualizer
         {
             if (e.Button == MouseButtons.Left)
             {
-                test = true;
+                dragged = true;
                 ((Button)sender).Left = e.X + ((Button)sender).Left - ButtonMouseDownLocation.X;
                 ((Button)sender).Top = e.Y + ((Button)sender).Top - ButtonMouseDownLocation.Y;
             }
@@ -456,11 +456,11 @@ namespace TSLog21.Visualizer
 
         private void bSample_Click(object sender, EventArgs e)
         {
-            // test is set by a left-drag in B_MouseMove. A click that ends a drag saves the new
+            // dragged is set by a left-drag in B_MouseMove. A click that ends a drag saves the new
             // position instead of opening the sensor view.
-            if (test)
+            if (dragged)
             {
-                test = false;
+                dragged = false;
                 VisualSensor VS = (VisualSensor)((Button)sender).Tag;
                 Point P = new Point();
                 // The button centre is stored, not its corner, matching the half-size offset
