@@ -235,8 +235,8 @@ namespace TSLog21
 
                 // Start values for tracking the earliest and latest plotted timestamp across every
                 // series. If they are still unchanged after the loops, no point was plotted.
-                DateTime minefirst = DateTime.MaxValue;
-                DateTime maxeLast = DateTime.MinValue;
+                DateTime earliest = DateTime.MaxValue;
+                DateTime latest = DateTime.MinValue;
 
                 // add y axis
                 foreach (UNIT U in Units())
@@ -288,8 +288,8 @@ namespace TSLog21
                                 if (yAxisMin > X.Temperature) yAxisMin = X.Temperature;
                                 if (yAxisMax < X.Temperature) yAxisMax = X.Temperature;
                                 lineSeries.DataPoints.Add(new CategoricalDataPoint(X.Temperature, X.When));
-                                if (X.When < minefirst) minefirst = X.When;
-                                if (X.When > maxeLast) maxeLast = X.When;
+                                if (X.When < earliest) earliest = X.When;
+                                if (X.When > latest) latest = X.When;
                             }
                         }
                         if (F.Humidity && U.Unit.Equals(UNIT.HUMIDITY.Unit))
@@ -306,8 +306,8 @@ namespace TSLog21
                                 if (yAxisMin > X.Humidity) yAxisMin = X.Humidity;
                                 if (yAxisMax < X.Humidity) yAxisMax = X.Humidity;
                                 lineSeries.DataPoints.Add(new CategoricalDataPoint(X.Humidity, X.When));
-                                if (X.When < minefirst) minefirst = X.When;
-                                if (X.When > maxeLast) maxeLast = X.When;
+                                if (X.When < earliest) earliest = X.When;
+                                if (X.When > latest) latest = X.When;
                             }
                         }
                         if (F.DeltaPressure && U.Unit.Equals(UNIT.DELTA_PRESSURE.Unit))
@@ -325,8 +325,8 @@ namespace TSLog21
                                 if (yAxisMin > X.DeltaPressure) yAxisMin = X.DeltaPressure;
                                 if (yAxisMax < X.DeltaPressure) yAxisMax = X.DeltaPressure;
                                 lineSeries.DataPoints.Add(new CategoricalDataPoint(X.DeltaPressure, X.When));
-                                if (X.When < minefirst) minefirst = X.When;
-                                if (X.When > maxeLast) maxeLast = X.When;
+                                if (X.When < earliest) earliest = X.When;
+                                if (X.When > latest) latest = X.When;
                             }
                         }
                         if ( lineSeries!=null )
@@ -340,20 +340,20 @@ namespace TSLog21
                     if (!yAxisMin.Equals(double.MaxValue)) yAxis.Minimum = yAxisMin;
                     if (!yAxisMax.Equals(double.MinValue)) yAxis.Maximum = yAxisMax;
                 }
-                if (minefirst != DateTime.MaxValue && maxeLast!=DateTime.MinValue)
+                if (earliest != DateTime.MaxValue && latest!=DateTime.MinValue)
                 {
                     // When the data spans more than 24 hours, the X axis is widened to whole days.
                     // Example: data from 3rd 14:20 to 5th 09:10 gives an axis from the 3rd 00:00
                     // to the 6th 00:00.
-                    if ((maxeLast-minefirst).TotalSeconds > 24.0d*60.0d*60.0d)
+                    if ((latest-earliest).TotalSeconds > 24.0d*60.0d*60.0d)
                     {
-                        xAxis.Minimum = new DateTime(minefirst.Year, minefirst.Month, minefirst.Day, 0, 0, 0);
-                        maxeLast = maxeLast.AddDays(1);
-                        xAxis.Maximum = new DateTime(maxeLast.Year, maxeLast.Month, maxeLast.Day, 0, 0, 0);
+                        xAxis.Minimum = new DateTime(earliest.Year, earliest.Month, earliest.Day, 0, 0, 0);
+                        latest = latest.AddDays(1);
+                        xAxis.Maximum = new DateTime(latest.Year, latest.Month, latest.Day, 0, 0, 0);
                     } else
                     {
-                        xAxis.Minimum = minefirst;
-                        xAxis.Maximum = maxeLast;
+                        xAxis.Minimum = earliest;
+                        xAxis.Maximum = latest;
                     }
                 }
 
