@@ -20,12 +20,12 @@ namespace TSLog21
         /// Pairs a strip line with the collection it belongs to, so a checkbox can add the line
         /// back or remove it without knowing which axis it is on.
         /// </summary>
-        class SS
+        class StripLineToggle
         {
             public StripLinesCollection SLC;
             public StripLine SL;
 
-            public SS(StripLinesCollection SLC, StripLine SL)
+            public StripLineToggle(StripLinesCollection SLC, StripLine SL)
             {
                 this.SLC = SLC;
                 this.SL = SL;
@@ -138,15 +138,15 @@ namespace TSLog21
         /// </summary>
         private void SL_Click(object sender, EventArgs e)
         {
-            if (((CheckBox)sender).Tag is SS)
+            if (((CheckBox)sender).Tag is StripLineToggle)
             {
                 if (((CheckBox)sender).Checked)
                 {
-                    ((SS)((CheckBox)sender).Tag).SLC.Add(((SS)((CheckBox)sender).Tag).SL);
+                    ((StripLineToggle)((CheckBox)sender).Tag).SLC.Add(((StripLineToggle)((CheckBox)sender).Tag).SL);
                 }
                 else
                 {
-                    ((SS)((CheckBox)sender).Tag).SLC.Remove(((SS)((CheckBox)sender).Tag).SL);
+                    ((StripLineToggle)((CheckBox)sender).Tag).SLC.Remove(((StripLineToggle)((CheckBox)sender).Tag).SL);
                 }
                 cADGraph.Invalidate();
             }
@@ -192,7 +192,7 @@ namespace TSLog21
                 CB.Text = SL.ToolTip;
                 CB.AutoSize = true;
                 CB.Checked = true;
-                CB.Tag = new SS(cADGraph.ChartAreas["Default"].AxisY.StripLines, SL);
+                CB.Tag = new StripLineToggle(cADGraph.ChartAreas["Default"].AxisY.StripLines, SL);
                 CB.Click += new EventHandler(SL_Click);
                 flpStripLines.Controls.Add(CB);
                 SLC.Add(CB);
@@ -203,7 +203,7 @@ namespace TSLog21
                 CB.Text = SL.ToolTip;
                 CB.AutoSize = true;
                 CB.Checked = true;
-                CB.Tag = new SS(cADGraph.ChartAreas["Default"].AxisY2.StripLines, SL);
+                CB.Tag = new StripLineToggle(cADGraph.ChartAreas["Default"].AxisY2.StripLines, SL);
                 CB.Click += new EventHandler(SL_Click);
                 flpStripLines.Controls.Add(CB);
                 SLC.Add(CB);
