@@ -591,7 +591,7 @@ namespace TSLog21
                                     break;
                                 default:
                                     s = error.Closed == error.When ? sOpen : sClosed;
-                                    s.Points.AddXY(error.When.ToOADate(), R.What[0]);
+                                    s.Points.AddXY(error.When.ToOADate(), R.What[RECORDING.CHANNEL_TEMPERATURE]);
                                     break;
                             }
 

@@ -268,7 +268,7 @@ namespace RalroTor.Alarms {
 						// FRIDGE_TEMP_* types: 0 is temperature, 1 is humidity and 2 is delta
 						// pressure, as the labels show. The matching template must carry the same
 						// channel.
-						if(am.Source == ALARM_MUSK.SOURCE.FRIDGE && am.SourceId == f.Id && am.Type == ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_OUT_OF_RANGE && am.SourceChannel == 0) {
+						if(am.Source == ALARM_MUSK.SOURCE.FRIDGE && am.SourceId == f.Id && am.Type == ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_OUT_OF_RANGE && am.SourceChannel == RECORDING.CHANNEL_TEMPERATURE) {
 							tMusk = am;
 							break;
 						}
@@ -278,7 +278,7 @@ namespace RalroTor.Alarms {
 					newAlarmMusk.Destination = (item is ALARM_GROUP) ? ALARM_MUSK.DESTINATION.ALARM_GROUP : ALARM_MUSK.DESTINATION.USER_FUNCTION;
 					newAlarmMusk.DestinationId = item.Id;
 					newAlarmMusk.Type = ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_OUT_OF_RANGE;
-					newAlarmMusk.SourceChannel = 0;
+					newAlarmMusk.SourceChannel = RECORDING.CHANNEL_TEMPERATURE;
 					newAlarmMusk.Source = ALARM_MUSK.SOURCE.FRIDGE;
 					newAlarmMusk.SourceId = f.Id;
 					tTemperatureAbove.Tag = new ALARM_MUSK_OBJECT(f, tMusk, (tMusk != null) ? tMusk : newAlarmMusk);
@@ -288,7 +288,7 @@ namespace RalroTor.Alarms {
 					tMusk = null;
 					TreeNode tTemperatureBelow = new TreeNode(lTemperatureBelowMin.Text);
 					foreach(ALARM_MUSK am in alarmMusks) {
-						if(am.Source == ALARM_MUSK.SOURCE.FRIDGE && am.SourceId == f.Id && am.Type == ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_BELOW && am.SourceChannel == 0) {
+						if(am.Source == ALARM_MUSK.SOURCE.FRIDGE && am.SourceId == f.Id && am.Type == ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_BELOW && am.SourceChannel == RECORDING.CHANNEL_TEMPERATURE) {
 							tMusk = am;
 							break;
 						}
@@ -298,7 +298,7 @@ namespace RalroTor.Alarms {
 					newAlarmMusk.Destination = (item is ALARM_GROUP) ? ALARM_MUSK.DESTINATION.ALARM_GROUP : ALARM_MUSK.DESTINATION.USER_FUNCTION;
 					newAlarmMusk.DestinationId = item.Id;
 					newAlarmMusk.Type = ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_BELOW;
-					newAlarmMusk.SourceChannel = 0;
+					newAlarmMusk.SourceChannel = RECORDING.CHANNEL_TEMPERATURE;
 					newAlarmMusk.Source = ALARM_MUSK.SOURCE.FRIDGE;
 					newAlarmMusk.SourceId = f.Id;
 					tTemperatureBelow.Tag = new ALARM_MUSK_OBJECT(f, tMusk, (tMusk != null) ? tMusk : newAlarmMusk);
@@ -308,7 +308,7 @@ namespace RalroTor.Alarms {
 					tMusk = null;
 					TreeNode tTemperatureNan = new TreeNode(lTemperatureNan.Text);
 					foreach(ALARM_MUSK am in alarmMusks) {
-						if(am.Source == ALARM_MUSK.SOURCE.FRIDGE && am.SourceId == f.Id && am.Type == ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_NAN && am.SourceChannel == 0) {
+						if(am.Source == ALARM_MUSK.SOURCE.FRIDGE && am.SourceId == f.Id && am.Type == ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_NAN && am.SourceChannel == RECORDING.CHANNEL_TEMPERATURE) {
 							tMusk = am;
 							break;
 						}
@@ -318,7 +318,7 @@ namespace RalroTor.Alarms {
 					newAlarmMusk.Destination = (item is ALARM_GROUP) ? ALARM_MUSK.DESTINATION.ALARM_GROUP : ALARM_MUSK.DESTINATION.USER_FUNCTION;
 					newAlarmMusk.DestinationId = item.Id;
 					newAlarmMusk.Type = ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_NAN;
-					newAlarmMusk.SourceChannel = 0;
+					newAlarmMusk.SourceChannel = RECORDING.CHANNEL_TEMPERATURE;
 					newAlarmMusk.Source = ALARM_MUSK.SOURCE.FRIDGE;
 					newAlarmMusk.SourceId = f.Id;
 					tTemperatureNan.Tag = new ALARM_MUSK_OBJECT(f, tMusk, (tMusk != null) ? tMusk : newAlarmMusk);
@@ -328,7 +328,7 @@ namespace RalroTor.Alarms {
 					tMusk = null;
 					TreeNode tHumidityAbove = new TreeNode(lHumidityAboveMax.Text);
 					foreach(ALARM_MUSK am in alarmMusks) {
-						if(am.Source == ALARM_MUSK.SOURCE.FRIDGE && am.SourceId == f.Id && am.Type == ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_OUT_OF_RANGE && am.SourceChannel == 1) {
+						if(am.Source == ALARM_MUSK.SOURCE.FRIDGE && am.SourceId == f.Id && am.Type == ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_OUT_OF_RANGE && am.SourceChannel == RECORDING.CHANNEL_HUMIDITY) {
 							tMusk = am;
 							break;
 						}
@@ -338,7 +338,7 @@ namespace RalroTor.Alarms {
 					newAlarmMusk.Destination = (item is ALARM_GROUP) ? ALARM_MUSK.DESTINATION.ALARM_GROUP : ALARM_MUSK.DESTINATION.USER_FUNCTION;
 					newAlarmMusk.DestinationId = item.Id;
 					newAlarmMusk.Type = ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_OUT_OF_RANGE;
-					newAlarmMusk.SourceChannel = 1;
+					newAlarmMusk.SourceChannel = RECORDING.CHANNEL_HUMIDITY;
 					newAlarmMusk.Source = ALARM_MUSK.SOURCE.FRIDGE;
 					newAlarmMusk.SourceId = f.Id;
 					tHumidityAbove.Tag = new ALARM_MUSK_OBJECT(f, tMusk, (tMusk != null) ? tMusk : newAlarmMusk);
@@ -348,7 +348,7 @@ namespace RalroTor.Alarms {
 					tMusk = null;
 					TreeNode tHumidityBelow = new TreeNode(lHumidityBelowMin.Text);
 					foreach(ALARM_MUSK am in alarmMusks) {
-						if(am.Source == ALARM_MUSK.SOURCE.FRIDGE && am.SourceId == f.Id && am.Type == ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_BELOW && am.SourceChannel == 1) {
+						if(am.Source == ALARM_MUSK.SOURCE.FRIDGE && am.SourceId == f.Id && am.Type == ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_BELOW && am.SourceChannel == RECORDING.CHANNEL_HUMIDITY) {
 							tMusk = am;
 							break;
 						}
@@ -358,7 +358,7 @@ namespace RalroTor.Alarms {
 					newAlarmMusk.Destination = (item is ALARM_GROUP) ? ALARM_MUSK.DESTINATION.ALARM_GROUP : ALARM_MUSK.DESTINATION.USER_FUNCTION;
 					newAlarmMusk.DestinationId = item.Id;
 					newAlarmMusk.Type = ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_BELOW;
-					newAlarmMusk.SourceChannel = 1;
+					newAlarmMusk.SourceChannel = RECORDING.CHANNEL_HUMIDITY;
 					newAlarmMusk.Source = ALARM_MUSK.SOURCE.FRIDGE;
 					newAlarmMusk.SourceId = f.Id;
 					tHumidityBelow.Tag = new ALARM_MUSK_OBJECT(f, tMusk, (tMusk != null) ? tMusk : newAlarmMusk);
@@ -368,7 +368,7 @@ namespace RalroTor.Alarms {
 					tMusk = null;
 					TreeNode tHumidityNan = new TreeNode(lHumidityNan.Text);
 					foreach(ALARM_MUSK am in alarmMusks) {
-						if(am.Source == ALARM_MUSK.SOURCE.FRIDGE && am.SourceId == f.Id && am.Type == ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_NAN && am.SourceChannel == 1) {
+						if(am.Source == ALARM_MUSK.SOURCE.FRIDGE && am.SourceId == f.Id && am.Type == ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_NAN && am.SourceChannel == RECORDING.CHANNEL_HUMIDITY) {
 							tMusk = am;
 							break;
 						}
@@ -378,7 +378,7 @@ namespace RalroTor.Alarms {
 					newAlarmMusk.Destination = (item is ALARM_GROUP) ? ALARM_MUSK.DESTINATION.ALARM_GROUP : ALARM_MUSK.DESTINATION.USER_FUNCTION;
 					newAlarmMusk.DestinationId = item.Id;
 					newAlarmMusk.Type = ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_NAN;
-					newAlarmMusk.SourceChannel = 1;
+					newAlarmMusk.SourceChannel = RECORDING.CHANNEL_HUMIDITY;
 					newAlarmMusk.Source = ALARM_MUSK.SOURCE.FRIDGE;
 					newAlarmMusk.SourceId = f.Id;
 					tHumidityNan.Tag = new ALARM_MUSK_OBJECT(f, tMusk, (tMusk != null) ? tMusk : newAlarmMusk);
@@ -388,7 +388,7 @@ namespace RalroTor.Alarms {
 					tMusk = null;
 					TreeNode tDeltaPressureAbove = new TreeNode(lDeltaPressureAboveMax.Text);
 					foreach(ALARM_MUSK am in alarmMusks) {
-						if(am.Source == ALARM_MUSK.SOURCE.FRIDGE && am.SourceId == f.Id && am.Type == ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_OUT_OF_RANGE && am.SourceChannel == 2) {
+						if(am.Source == ALARM_MUSK.SOURCE.FRIDGE && am.SourceId == f.Id && am.Type == ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_OUT_OF_RANGE && am.SourceChannel == RECORDING.CHANNEL_DELTAPRESSURE) {
 							tMusk = am;
 							break;
 						}
@@ -398,7 +398,7 @@ namespace RalroTor.Alarms {
 					newAlarmMusk.Destination = (item is ALARM_GROUP) ? ALARM_MUSK.DESTINATION.ALARM_GROUP : ALARM_MUSK.DESTINATION.USER_FUNCTION;
 					newAlarmMusk.DestinationId = item.Id;
 					newAlarmMusk.Type = ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_OUT_OF_RANGE;
-					newAlarmMusk.SourceChannel = 2;
+					newAlarmMusk.SourceChannel = RECORDING.CHANNEL_DELTAPRESSURE;
 					newAlarmMusk.Source = ALARM_MUSK.SOURCE.FRIDGE;
 					newAlarmMusk.SourceId = f.Id;
 					tDeltaPressureAbove.Tag = new ALARM_MUSK_OBJECT(f, tMusk, (tMusk != null) ? tMusk : newAlarmMusk);
@@ -408,7 +408,7 @@ namespace RalroTor.Alarms {
 					tMusk = null;
 					TreeNode tDeltaPressureBelow = new TreeNode(lDeltaPressureBelowMin.Text);
 					foreach(ALARM_MUSK am in alarmMusks) {
-						if(am.Source == ALARM_MUSK.SOURCE.FRIDGE && am.SourceId == f.Id && am.Type == ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_BELOW && am.SourceChannel == 2) {
+						if(am.Source == ALARM_MUSK.SOURCE.FRIDGE && am.SourceId == f.Id && am.Type == ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_BELOW && am.SourceChannel == RECORDING.CHANNEL_DELTAPRESSURE) {
 							tMusk = am;
 							break;
 						}
@@ -418,7 +418,7 @@ namespace RalroTor.Alarms {
 					newAlarmMusk.Destination = (item is ALARM_GROUP) ? ALARM_MUSK.DESTINATION.ALARM_GROUP : ALARM_MUSK.DESTINATION.USER_FUNCTION;
 					newAlarmMusk.DestinationId = item.Id;
 					newAlarmMusk.Type = ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_BELOW;
-					newAlarmMusk.SourceChannel = 2;
+					newAlarmMusk.SourceChannel = RECORDING.CHANNEL_DELTAPRESSURE;
 					newAlarmMusk.Source = ALARM_MUSK.SOURCE.FRIDGE;
 					newAlarmMusk.SourceId = f.Id;
 					tDeltaPressureBelow.Tag = new ALARM_MUSK_OBJECT(f, tMusk, (tMusk != null) ? tMusk : newAlarmMusk);
@@ -428,7 +428,7 @@ namespace RalroTor.Alarms {
 					tMusk = null;
 					TreeNode tDeltaPressureNan = new TreeNode(lDeltaPressureNan.Text);
 					foreach(ALARM_MUSK am in alarmMusks) {
-						if(am.Source == ALARM_MUSK.SOURCE.FRIDGE && am.SourceId == f.Id && am.Type == ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_NAN && am.SourceChannel == 2) {
+						if(am.Source == ALARM_MUSK.SOURCE.FRIDGE && am.SourceId == f.Id && am.Type == ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_NAN && am.SourceChannel == RECORDING.CHANNEL_DELTAPRESSURE) {
 							tMusk = am;
 							break;
 						}
@@ -438,7 +438,7 @@ namespace RalroTor.Alarms {
 					newAlarmMusk.Destination = (item is ALARM_GROUP) ? ALARM_MUSK.DESTINATION.ALARM_GROUP : ALARM_MUSK.DESTINATION.USER_FUNCTION;
 					newAlarmMusk.DestinationId = item.Id;
 					newAlarmMusk.Type = ALARM_STATUS.ALARM_TYPE.FRIDGE_TEMP_NAN;
-					newAlarmMusk.SourceChannel = 2;
+					newAlarmMusk.SourceChannel = RECORDING.CHANNEL_DELTAPRESSURE;
 					newAlarmMusk.Source = ALARM_MUSK.SOURCE.FRIDGE;
 					newAlarmMusk.SourceId = f.Id;
 					tDeltaPressureNan.Tag = new ALARM_MUSK_OBJECT(f, tMusk, (tMusk != null) ? tMusk : newAlarmMusk);
