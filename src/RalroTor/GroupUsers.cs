@@ -21,7 +21,7 @@ namespace RalroTor
             if (ucGroupUsers1.Get() != null) DialogResult = DialogResult.OK;
         }
 
-        public List<CHANGE> Chnges
+        public List<CHANGE> Changes
         {
             get
             {

@@ -432,7 +432,7 @@ namespace TSLog21
             GroupUsers gu = new GroupUsers(data, g);
             if (gu.ShowDialog() != DialogResult.OK) return;
             g = gu.Get();
-            List<CHANGE> Changes = gu.Chnges;
+            List<CHANGE> Changes = gu.Changes;
             if (g != null && Changes != null && Changes.Count > 0)
             {
                 if (data.Update(g))
