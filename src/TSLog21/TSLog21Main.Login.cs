@@ -259,18 +259,18 @@ namespace TSLog21
       // do nothing if not allowed to
       if (!configurationUser.ShowListAlarmFridge) return;
 
-      List<TSLog21Data.Alarm> alarmmList = new List<Alarm>();
+      List<TSLog21Data.Alarm> alarmList = new List<Alarm>();
       if(configurationUser.AlarmDays > 0)
       {
         DateTime noDataBefore = configurationTSLog21.NoDataAlarmHours == 0 ? DateTime.MinValue : DateTime.Now.AddHours(-configurationTSLog21.NoDataAlarmHours);
-        alarmmList=data.UpdateAlarm(locRM, DateTime.Now.AddDays(-configurationUser.AlarmDays), noDataBefore);
+        alarmList=data.UpdateAlarm(locRM, DateTime.Now.AddDays(-configurationUser.AlarmDays), noDataBefore);
       }
 
-      if (alarmmList.Count != 0)
+      if (alarmList.Count != 0)
       {
         lvAlarm.Items.Clear();
         Application.DoEvents();
-        foreach (TSLog21Data.Alarm a in alarmmList)
+        foreach (TSLog21Data.Alarm a in alarmList)
         {
           ListViewItem item = new ListViewItem(a.When.ToString());
           item.SubItems.Add(a.B.ToString());
