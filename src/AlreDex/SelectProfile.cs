@@ -52,7 +52,7 @@ namespace AlreDex
             PROFILE profile = new PROFILE();
 
             profile.Name = node.ToString();
-            switch ((NODE.TYPE)node.Type)
+            switch (node.Type)
             {
                 case NODE.TYPE.ZED:
                     // The ZED layout is positional: Limits[0] is temperature and Limits[1] is

@@ -530,7 +530,7 @@ namespace TSLog21
         private void gatewayTimeSyncStart()
         {
             if (gatewayTimeSyncThread != null) gatewayTimeSyncHalt();
-            GATEWAY_TIME_SYNC gws = new GATEWAY_TIME_SYNC(data.Clone() as Database);
+            GATEWAY_TIME_SYNC gws = new GATEWAY_TIME_SYNC(data.Clone());
             gatewayTimeSyncThread = new Thread(gws.Sync);
             gatewayTimeSyncThread.Name = "GatewaysTimeSync";
             gatewayTimeSyncThread.Start();
