@@ -371,8 +371,7 @@ namespace RalroTor
                         client.Headers.Add("user_key", auth[0]);
                         client.Headers.Add("Session_key", auth[1]);
                         string response = client.DownloadString(BASEURL + "status");
-                        Credit credit = JsonConvert.DeserializeObject<Credit>(response);
-                        return credit;
+                        return JsonConvert.DeserializeObject<Credit>(response);
                     }
                     catch (WebException ex)
                     {

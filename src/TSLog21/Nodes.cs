@@ -16,8 +16,7 @@ namespace TSLog21 {
             BindingList<FRIDGE> Fridges = data.Fridges();
             lvNodes.BeginUpdate();
             lvNodes.Items.Clear();
-            BindingList<ITEM> Il = data.Items(typeof(NODE));
-            foreach(NODE N in Il) {  // Fill ListView
+            foreach(NODE N in data.Items(typeof(NODE))) {  // Fill ListView
                 string sType = string.Empty;
                 switch(N.Type) {
                     case NODE.TYPE.ZED: sType = "ZED"; break;

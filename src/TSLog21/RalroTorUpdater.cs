@@ -99,8 +99,7 @@ namespace TSLog21
             FileVersionInfo myFileVersionInfo = FileVersionInfo.GetVersionInfo(exePath);
             newVersion = new System.Version(myFileVersionInfo.FileVersion);
             oldVersion = new System.Version(Gateway.Version);
-            int comparation = newVersion.CompareTo(oldVersion);
-            return (comparation > 0);
+            return newVersion.CompareTo(oldVersion) > 0;
         }
 
         public void UpdateGatewayBridgeIfNeeded()

@@ -399,8 +399,7 @@ namespace TSLog21
             // the page.
             int width = (int)Math.Floor(evPrintDocument.OriginAtMargins ? m.Width : e.PageSettings.Landscape ? c.Height : c.Width);
             int height = (int)Math.Floor(evPrintDocument.OriginAtMargins ? m.Height : e.PageSettings.Landscape ? c.Width : c.Height);
-            Rectangle r = new Rectangle(0, 0, width - 1, height - 1);
-            return r;
+            return new Rectangle(0, 0, width - 1, height - 1);
         }
         private float evPrintHeader(System.Drawing.Printing.PrintPageEventArgs e)
         {

@@ -639,8 +639,7 @@ namespace TSLog21
             int height = (int)Math.Floor(lbPrintDocument.OriginAtMargins ? marginBounds.Height : e.PageSettings.Landscape ? printableArea.Width : printableArea.Height );
             // The rectangle is made one pixel smaller in each direction so the right and bottom
             // edges stay drawable inside the area.
-            Rectangle lbBounds = new Rectangle(0, 0, width - 1, height - 1);
-			return lbBounds;
+            return new Rectangle(0, 0, width - 1, height - 1);
         }
 
         private void LbPrintDocument_QueryPageSettings(object sender, QueryPageSettingsEventArgs e)

@@ -32,7 +32,6 @@ namespace TSLog21
                 // height that fits any text printed in this font. Every vertical offset below is a
                 // multiple of this height.
                 float FH = gfx.MeasureString("agpWL8'", f).Height;
-                float FHD2 = FH * 2;
 
                 // The date and the page number share the bottom line, one left-aligned and one
                 // right-aligned.

@@ -53,8 +53,7 @@ namespace TSLog21.Library {
                 g.DrawString(s, lCount.Font, new SolidBrush(lCount.ForeColor), (float)((res.Width-SF.Width)/2.0), (float)((res.Height-SF.Height)/2.0));
             }
 
-            Image res2 = resizeImage(res, size);
-            return res2;
+            return resizeImage(res, size);
         }
     }
 }

@@ -135,8 +135,7 @@ namespace TSLog21.Visualizer {
         public override string ToString() {
             string label2Show = (!this.BranchLabel.Equals(string.Empty)) ? BranchLabel : Branch;
             string fridgeLabel2Show = (!this.FridgeLabel.Equals(string.Empty)) ? this.FridgeLabel : Fridge;
-            string itemText = (label2Show + " - " + fridgeLabel2Show);
-            return itemText;
+            return label2Show + " - " + fridgeLabel2Show;
         }
 
     }

@@ -140,8 +140,7 @@ namespace TSLog21.Visualizer {
             if (!(Tag is VisualView))
                 return;
 
-            ViewRequestArgs v = new ViewRequestArgs((VisualView)Tag);
-            OnViewRequest(v);
+            OnViewRequest(new ViewRequestArgs((VisualView)Tag));
 
         }
 
