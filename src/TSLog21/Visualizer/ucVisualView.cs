@@ -376,7 +376,7 @@ namespace TSLog21.Visualizer
             // is passed back unchanged.
             if (this.Width == 0 || this.Height == 0 || pbMain.Image.Width == 0 || pbMain.Image.Height == 0) return coordinates;
             
-                float reactRatio = (float)pbMain.Image.Width / pbMain.Image.Height;
+                float imageRatio = (float)pbMain.Image.Width / pbMain.Image.Height;
                 float pbRatio = (float)this.Width / this.Height;
                 float x = coordinates.X;
                 float y = coordinates.Y;
@@ -385,27 +385,27 @@ namespace TSLog21.Visualizer
                 // bands above and below. Example: a 2000x1000 image in an 800x600 control is
                 // scaled by 0.4 to 800x400, leaving 100 px bands. A click at y=350 maps to
                 // (350-100)/0.4 = 625 image pixels.
-                if (reactRatio > pbRatio)  // Black zone detected on top and bottom
+                if (imageRatio > pbRatio)  // Black zone detected on top and bottom
                 {
 
                     float pbToImageWidthRatio = (float)pbMain.Image.Width / (float)this.Width;
                     x *= pbToImageWidthRatio;
 
-                    float imageToPbHeightRatio = (float)this.Width / (float)pbMain.Image.Width;
-                    float imageHeightInPixels = imageToPbHeightRatio * pbMain.Image.Height;
+                    float imageToPbWidthRatio = (float)this.Width / (float)pbMain.Image.Width;
+                    float imageHeightInPixels = imageToPbWidthRatio * pbMain.Image.Height;
                     float blackPartHeight = (this.Height - imageHeightInPixels);
                     blackPartHeight /= 2;
                     y -= blackPartHeight;
-                    y /= imageToPbHeightRatio;
+                    y /= imageToPbWidthRatio;
                 }
                 else  // Black zone detected on the left or right
                 {
-                    float pbToImageWidthRatio = (float)pbMain.Image.Height / (float)this.Height;
-                    y *= pbToImageWidthRatio;
+                    float pbToImageHeightRatio = (float)pbMain.Image.Height / (float)this.Height;
+                    y *= pbToImageHeightRatio;
 
                     float imageToPbHeightRatio = (float)this.Height / (float)pbMain.Image.Height;
-                    float imageHeightInPixels = imageToPbHeightRatio * pbMain.Image.Width;
-                    float blackPartWidth = (this.Width - imageHeightInPixels);
+                    float imageWidthInPixels = imageToPbHeightRatio * pbMain.Image.Width;
+                    float blackPartWidth = (this.Width - imageWidthInPixels);
                     blackPartWidth /= 2;
                     x -= blackPartWidth;
                     x /= imageToPbHeightRatio;
