@@ -38,7 +38,7 @@ namespace TSLog21
             A = null;
         }
 
-        private List<CheckBox> SLC;
+        private List<CheckBox> stripLineCheckBoxes;
         private Series sT, sP, sH;
         private Series sOpenT, sClosedT, sOpenP, sClosedP, sOpenH, sClosedH, sOpen, sClosed;
         private HitTestResult hit;
@@ -184,7 +184,7 @@ namespace TSLog21
         /// </summary>
         private void SetupLegends()
         {
-            SLC = new List<CheckBox>();
+            stripLineCheckBoxes = new List<CheckBox>();
             CheckBox CB;
             foreach (StripLine SL in cADGraph.ChartAreas["Default"].AxisY.StripLines)
             {
@@ -195,7 +195,7 @@ namespace TSLog21
                 CB.Tag = new StripLineToggle(cADGraph.ChartAreas["Default"].AxisY.StripLines, SL);
                 CB.Click += new EventHandler(SL_Click);
                 flpStripLines.Controls.Add(CB);
-                SLC.Add(CB);
+                stripLineCheckBoxes.Add(CB);
             }
             foreach (StripLine SL in cADGraph.ChartAreas["Default"].AxisY2.StripLines)
             {
@@ -206,7 +206,7 @@ namespace TSLog21
                 CB.Tag = new StripLineToggle(cADGraph.ChartAreas["Default"].AxisY2.StripLines, SL);
                 CB.Click += new EventHandler(SL_Click);
                 flpStripLines.Controls.Add(CB);
-                SLC.Add(CB);
+                stripLineCheckBoxes.Add(CB);
             }
         }
 
