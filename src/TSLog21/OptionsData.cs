@@ -199,18 +199,18 @@ namespace TSLog21
         public static OptionsData Load(string Folder)
         {
             string FileName = Path.Combine(Folder, "TSLog21.xml");
-            OptionsData Save = null;
+            OptionsData loaded = null;
             try
             {
                 using (TextReader sr = new StreamReader(FileName))
                 {
                     XmlSerializer xs = new XmlSerializer(typeof(OptionsData));
-                    Save = (OptionsData)xs.Deserialize(sr);
+                    loaded = (OptionsData)xs.Deserialize(sr);
                 }
-                Save.Changes.Clear();
+                loaded.Changes.Clear();
             }
             catch (Exception) { /* ignore */ }
-            return Save;
+            return loaded;
         }
 
         /// <summary>
