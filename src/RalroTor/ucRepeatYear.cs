@@ -13,6 +13,11 @@ namespace RalroTor
         REPEAT repeat;
         REPEAT repeatDate;
         REPEAT repeatDay;
+        /// <summary>
+        /// True while DataToControl fills the controls. Without it, setting the count or the radio
+        /// buttons would run the handlers, which replace repeat before it is loaded.
+        /// </summary>
+        bool d2c = false;
         public ucRepeatYear()
         {
             InitializeComponent();
@@ -26,13 +31,12 @@ namespace RalroTor
             if (repeat == null) return;
             try
             {
+                d2c = true;
                 nudEvery.Value = repeat.Count;
                 switch (repeat)
                 {
                     case REPEAT_YEAR_DATE rD:
                         ucRepeatYearDay1.Enabled = false;
-                        // If the check changes, rDate_CheckedChanged fires, and that handler calls
-                        // back into this method.
                         rDate.Checked = true;
                         ucRepeatYearDate1.Enabled = true;
                         ucRepeatYearDate1.Set(rD);
@@ -56,6 +60,10 @@ namespace RalroTor
             catch (Exception e1)
             {
                 Console.WriteLine(e1.Message);
+            }
+            finally
+            {
+                d2c = false;
             }
         }
 
@@ -130,6 +138,7 @@ namespace RalroTor
         /// </summary>
         private void rDate_CheckedChanged(object sender, EventArgs e)
         {
+            if (d2c) return;
             if (rDate.Checked)
             {
                 repeat = repeatDate;
@@ -147,6 +156,7 @@ namespace RalroTor
 
         private void nudEvery_ValueChanged(object sender, EventArgs e)
         {
+            if (d2c) return;
             ControlToData();
 
             OnRepeatChanged(new TSLog21Data.SHIFT.REPEAT.RepeatChangedArgs( Get()));
