@@ -103,17 +103,17 @@ namespace RalroTor
             {
                 if (in_run)
                 {
-                    // While a run is open, it is closed at the first minute where an INCLUDE
-                    // shift's Repeat reports Outside or an EXCLUDE shift's Repeat reports Inside.
-                    bool include = false;
+                    // While a run is open, it is closed at the first minute where no INCLUDE
+                    // shift's Repeat reports Inside or an EXCLUDE shift's Repeat reports Inside.
+                    bool include = true;
 
                     foreach (ALARM_SHIFT alam_user_shift in alam_user_shifts)
                     {
                         if (alam_user_shift.Mode == ALARM_SHIFT.MODE.INCLUDE)
                         {
-                            if (alam_user_shift.Repeat.Outside(cur_run_end))
+                            if (alam_user_shift.Repeat.Inside(cur_run_end))
                             {
-                                include = true;
+                                include = false;
                                 break;
                             }
                         }
@@ -329,9 +329,9 @@ namespace RalroTor
             get { return readOnly; }
             set
             {
-                tbName.ReadOnly = tbDescription.ReadOnly = tbPhone.ReadOnly = tbEMail.ReadOnly = gShifts.Enabled = readOnly = value;
+                tbName.ReadOnly = tbDescription.ReadOnly = tbPhone.ReadOnly = tbEMail.ReadOnly = readOnly = value;
                 // The toggle switch uses AllowUserChange instead of being disabled.
-                tsEnabled.AllowUserChange = !readOnly;
+                tsEnabled.AllowUserChange = gShifts.Enabled = !readOnly;
             }
         }
 
