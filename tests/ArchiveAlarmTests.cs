@@ -254,11 +254,36 @@ namespace TSLog21.Tests
                     Assert.Equal(2, calendar.Items.Count);
                     Assert.Single(m.Traces(TRACE.ACTION.CONFIGURATION_MODIFICATION, "changed shift for user Anna"));
 
+                    // A second one on Tuesdays, both ranges: its morning merges with the first's.
+                    MainForm.Answer(r => { MainForm.Find<CheckBox>(r, "cTuesday").Checked = true; MainForm.Press(r, "bOk"); });
+                    MainForm.Press(f, "bAddInclude");
+                    Assert.Equal(3, calendar.Items.Count);
+                    lbRepeats.SelectedIndex = 1;
+                    MainForm.Press(f, "bRemove");
+
                     lbRepeats.SelectedIndex = 0;
                     MainForm.Press(f, "bRemove");
                     Assert.Empty(m.Data.AlarmUserShifts(anna.Id));
                     Assert.Empty(calendar.Items);
-                    Assert.Single(m.Traces(TRACE.ACTION.DELETE_MODIFICATION, "Alarm shift for user Anna"));
+                    Assert.Equal(2, m.Traces(TRACE.ACTION.DELETE_MODIFICATION, "Alarm shift for user Anna").Length);
+
+                    // Every second year, by weekday: the switch from the date, whose count differs,
+                    // keeps each mode's own values; opened and confirmed unchanged, it keeps its count.
+                    MainForm.Answer(r =>
+                    {
+                        MainForm.Find<ComboBox>(r, "cbRepeatMode").SelectedIndex = 3;
+                        MainForm.Find<NumericUpDown>(r, "nudEvery").Value = 2;
+                        MainForm.Find<RadioButton>(r, "rDay").Checked = true;
+                        Assert.Equal(1, MainForm.Find<NumericUpDown>(r, "nudEvery").Value);
+                        MainForm.Find<NumericUpDown>(r, "nudEvery").Value = 2;
+                        MainForm.Press(r, "bOk");
+                    });
+                    MainForm.Press(f, "bAddInclude");
+                    Assert.IsType<TSLog21Data.SHIFT.REPEAT_YEAR_DAY>(m.Data.AlarmUserShifts(anna.Id).Single().Repeat);
+                    lbRepeats.SelectedIndex = 0;
+                    MainForm.Answer(r => MainForm.Press(r, "bOk"));
+                    typeof(RalroTor.ucAlarmUser).GetMethod("lbRepeats_DoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(editor, new object[] { lbRepeats, EventArgs.Empty });
+                    Assert.Equal(2u, m.Data.AlarmUserShifts(anna.Id).Single().Repeat.Count);
                     MainForm.Press(f, "bCancel");
                 });
                 m.Click("bAlarmUserEdit");
