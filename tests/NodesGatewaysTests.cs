@@ -88,6 +88,25 @@ namespace TSLog21.Tests
                 m.Click("bNodeDelete");
                 Assert.Empty(m.Data.Items(typeof(NODE)));
                 Assert.Equal(2, m.Traces(TRACE.ACTION.DELETED, "Node").Length);
+
+                // A range typed from 05 down to 02 adds nothing; from 02 up to 05 it adds four.
+                foreach (string[] ends in new[] { new[] { "05", "02" }, new[] { "02", "05" } })
+                {
+                    MainForm.Answer(type =>
+                    {
+                        MainForm.Find<TabControl>(type, "tcAutoMan").SelectedIndex = 1;
+                        MainForm.Press(type, "bRange");
+                        MainForm.Find<TextBox>(type, "tbSerial4").Text = ends[0];
+                        MainForm.Find<TextBox>(type, "tbSerial4End").Text = ends[1];
+                        Ok(type);
+                    }, sensors =>
+                    {
+                        MainForm.Find<CheckBox>(sensors, "cbSensor1").Checked = true;
+                        Ok(sensors);
+                    }, Ok);
+                    m.Click("bNodeAdd");
+                }
+                Assert.Equal(new[] { "D01411E000000002", "D01411E000000003", "D01411E000000004", "D01411E000000005" }, m.Data.Items(typeof(NODE)).Cast<NODE>().Select(n => n.UId).OrderBy(u => u).ToArray());
             }
         }
 

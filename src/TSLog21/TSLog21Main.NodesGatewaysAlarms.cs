@@ -65,9 +65,9 @@ namespace TSLog21
                     // parse, the range add does nothing.
                     bool startb = UInt64.TryParse(n.UId, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out start);
                     bool endb = UInt64.TryParse(n.UIdEnd, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out end);
-                    // A range whose two ends are equal adds no nodes at all. Only ranges with at
-                    // least two serials go through this loop.
-                    if (startb && endb && end - start != 0)
+                    // A range whose two ends are equal, or whose end is below its start, adds no
+                    // nodes at all. Only ranges with at least two serials go through this loop.
+                    if (startb && endb && end > start)
                     {
                         // The count is inclusive of both ends. For example, start 0x10 and end
                         // 0x13 give 4 serials: 0x10, 0x11, 0x12 and 0x13.
