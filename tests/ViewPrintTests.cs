@@ -43,7 +43,7 @@ namespace TSLog21.Tests
         {
             using (MainForm m = new MainForm())
             {
-                ViewTests.View(m, USER.LEVEL.WRITER);
+                FRIDGE fridge = ViewTests.View(m, USER.LEVEL.WRITER);
                 ResourceManager locRM = m.Get<ResourceManager>("locRM");
                 System.Drawing.Color ink = System.Drawing.Color.FromArgb(10, 20, 30);
                 using (System.Drawing.Bitmap signature = new System.Drawing.Bitmap(30, 10))
@@ -84,12 +84,25 @@ namespace TSLog21.Tests
                 Assert.Equal(2, PrintPages(m, count));
                 Assert.Equal(2, signed);
                 Assert.Equal(2, m.Get<int>("PrintingTotalPage"));
+                // Signed on the last page only: the chart page knows the table page follows.
+                m.Get<CONFIGURATION_SETTINGS_USER.SIGNATURE>("pSignature").SignatureMode = CONFIGURATION_SETTINGS_USER.SIGNATURE.SIGNATURE_MODE.LAST;
+                signed = 0;
+                Assert.Equal(2, PrintPages(m, count));
+                Assert.Equal(1, signed);
                 // Without the table one page, which is also the last one to sign.
                 m.Get<CheckBox>("cbPrintTable").Checked = false;
-                m.Get<CONFIGURATION_SETTINGS_USER.SIGNATURE>("pSignature").SignatureMode = CONFIGURATION_SETTINGS_USER.SIGNATURE.SIGNATURE_MODE.LAST;
                 signed = 0;
                 Assert.Equal(1, PrintPages(m, count));
                 Assert.Equal(1, signed);
+                // A full table page ends above its footer, whose top line (y 1043 to 1056 here)
+                // stays blank.
+                m.Get<CheckBox>("cbPrintTable").Checked = true;
+                m.Get<CONFIGURATION_SETTINGS_USER.SIGNATURE>("pSignature").SignatureMode = CONFIGURATION_SETTINGS_USER.SIGNATURE.SIGNATURE_MODE.NONE;
+                for (int i = 1; i <= 100; i++) Assert.True(m.Data.Insert(new RECORDING { FId = fridge.Id, When = DateTime.Now.AddMinutes(-i), Temperature = 5, Humidity = 50 }));
+                m.Get<DateTimePicker>("dtpADFFrom").Value = DateTime.Now.AddDays(-2);
+                bool overlaps = false;
+                Assert.Equal(2, PrintPages(m, page => overlaps |= Enumerable.Range(0, 850 * 14).Any(i => page.GetPixel(i % 850, 1043 + i / 850).R < 200)));
+                Assert.False(overlaps);
             }
         }
 

@@ -15,9 +15,10 @@ namespace TSLog21
         /// Draws the footer on every page: print date on the left, "page n / total" on the right
         /// and, depending on the signature mode, the signer's name, handwritten-signature line and
         /// signature image. Returns the y coordinate of the top of the footer area, so the caller
-        /// can keep other content above it.
+        /// can keep other content above it. With simulate set, nothing is drawn and only that top
+        /// is returned.
         /// </summary>
-        private float Footer(System.Drawing.Printing.PrintPageEventArgs e, int p, int t)
+        private float Footer(System.Drawing.Printing.PrintPageEventArgs e, int p, int t, bool simulate)
         {
             Graphics gfx = e.Graphics;
             Rectangle bounds = GetBounds(e);
@@ -35,10 +36,10 @@ namespace TSLog21
 
                 // The date and the page number share the bottom line, one left-aligned and one
                 // right-aligned.
-                gfx.DrawString(locRM.GetString("strPrinted") + " " + System.DateTime.Now.ToString(), f, Brushes.Black, bounds.Left, bounds.Bottom - FH);
+                if (!simulate) gfx.DrawString(locRM.GetString("strPrinted") + " " + System.DateTime.Now.ToString(), f, Brushes.Black, bounds.Left, bounds.Bottom - FH);
                 // p is zero-based, so the first page prints as "1 / t".
                 string pageText = locRM.GetString("strPage") + " " + (p + 1).ToString() + " / " + t.ToString();
-                gfx.DrawString(pageText, f, Brushes.Black, bounds.Right - gfx.MeasureString(pageText, f).Width, bounds.Bottom - FH);
+                if (!simulate) gfx.DrawString(pageText, f, Brushes.Black, bounds.Right - gfx.MeasureString(pageText, f).Width, bounds.Bottom - FH);
 
                 // Both texts are built even when no signature is printed on this page. They are
                 // drawn only when addSig is true below.
@@ -73,11 +74,11 @@ namespace TSLog21
                     {
                         if (pSignature.SignatureName) k = 3;
                     }
-                    if (pSignature.SignatureName)
+                    if (pSignature.SignatureName && !simulate)
                     {
                         gfx.DrawString(signatureName, f, Brushes.Black, bounds.Left, (bounds.Bottom - FH * 3));
                     }
-                    if (pSignature.SignatureImage && data.user.Signature != null)
+                    if (pSignature.SignatureImage && data.user.Signature != null && !simulate)
                     {
                         try
                         {
@@ -104,7 +105,7 @@ namespace TSLog21
                     }
                     // The handwritten-signature line is centred horizontally on the bottom line,
                     // between the date and the page number.
-                    if (pSignature.SignatureHand) gfx.DrawString(signatureHand, f, Brushes.Black, bounds.Left + (bounds.Width - gfx.MeasureString(signatureHand, f).Width) / 2, (bounds.Bottom - FH));
+                    if (pSignature.SignatureHand && !simulate) gfx.DrawString(signatureHand, f, Brushes.Black, bounds.Left + (bounds.Width - gfx.MeasureString(signatureHand, f).Width) / 2, (bounds.Bottom - FH));
                 }
                 return bounds.Bottom - (FH * k);
             }
@@ -167,9 +168,9 @@ namespace TSLog21
         {
             Graphics gfx = e.Graphics;
             Rectangle bounds = GetBounds(e);
-            // The table area keeps the page's top and width, and its height is set to FH, the
-            // value returned by Footer. All row-limit checks use this height.
-            bounds = new Rectangle(bounds.Left, bounds.Top, bounds.Width, (int)FH);
+            // The table area keeps the page's top and width, and ends at FH, the footer's top
+            // returned by Footer. All row-limit checks use this height.
+            bounds = new Rectangle(bounds.Left, bounds.Top, bounds.Width, (int)FH - bounds.Top);
             // The table font is derived from this reduced height, not from the full page height.
             Font fn = new Font("Arial", (float)(bounds.Height / 80), GraphicsUnit.Pixel);
             Font fnB = new Font("Arial", (float)(bounds.Height / 80), FontStyle.Bold, GraphicsUnit.Pixel);
@@ -425,12 +426,13 @@ namespace TSLog21
 
                 tp.Print(bounds.Left, (int)((int)(bounds.Top + bounds.Height / 15 + DD * 40) + (int)(bounds.Height / 2.5) + DD * 2));
 
-                float FH = Footer(e, PrintingPage, PrintingTotalPage);
+                float FH = Footer(e, PrintingPage, PrintingTotalPage, true);
 
                 // Simulates the table pages to find the total page count. The count starts at 1
-                // for this page and adds one per simulated page. Later pages depend on this total
-                // for their page numbers and for the signature mode. The simulation runs after the
-                // footer is drawn, so it uses this page's footer height.
+                // for this page and adds one per simulated page. Every page depends on this total
+                // for its page number and for the signature mode, so this page's footer is drawn
+                // after it. The simulation uses this page's footer height, measured with the
+                // total as it was.
                 if (cbPrintTable.Checked && Analysis.Points.Count > 0)
                 {
                     int l = 0;
@@ -451,6 +453,7 @@ namespace TSLog21
                     PrintingTotalPage = 1;
                     e.HasMorePages = false;
                 }
+                Footer(e, PrintingPage, PrintingTotalPage, false);
 
                 PrintingPage++;
                 // The readings table always starts from the first point, on the second page.
@@ -458,7 +461,7 @@ namespace TSLog21
             }
             else
             {
-                float FH = Footer(e, PrintingPage, PrintingTotalPage);
+                float FH = Footer(e, PrintingPage, PrintingTotalPage, false);
                 // Continues the table from where the previous page stopped. Printing stops once
                 // every point has been printed.
                 PrintTablePoint = Table(e, PrintTablePoint, false, FH);
