@@ -284,6 +284,16 @@ namespace TSLog21.Tests
                     MainForm.Answer(r => MainForm.Press(r, "bOk"));
                     typeof(RalroTor.ucAlarmUser).GetMethod("lbRepeats_DoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(editor, new object[] { lbRepeats, EventArgs.Empty });
                     Assert.Equal(2u, m.Data.AlarmUserShifts(anna.Id).Single().Repeat.Count);
+                    // Monthly likewise: switched from a weekday to listed days, it is stored.
+                    MainForm.Answer(r =>
+                    {
+                        MainForm.Find<ComboBox>(r, "cbRepeatMode").SelectedIndex = 2;
+                        MainForm.Find<NumericUpDown>(r, "nudEvery").Value = 2;
+                        MainForm.Find<RadioButton>(r, "rDays").Checked = true;
+                        MainForm.Press(r, "bOk");
+                    });
+                    MainForm.Press(f, "bAddInclude");
+                    Assert.Contains(m.Data.AlarmUserShifts(anna.Id), x => x.Repeat is TSLog21Data.SHIFT.REPEAT_MONTH_DAYS);
                     MainForm.Press(f, "bCancel");
                 });
                 m.Click("bAlarmUserEdit");

@@ -33,8 +33,6 @@ namespace RalroTor
             if (repeat == null) return;
             try
             {
-                // Outside Set, this fires nudEvery_ValueChanged when the two mode instances hold
-                // different counts.
                 nudEvery.Value = repeat.Count;
                 if(repeat is REPEAT_MONTH_DAY)
                 {
@@ -155,7 +153,7 @@ namespace RalroTor
             }
             ucRepeatMonthDay1.Enabled = rDay.Checked;
             ucRepeatMonthDays1.Enabled = rDays.Checked;
-            DataToControl();
+            Set(repeat);
             OnRepeatChanged(new REPEAT.RepeatChangedArgs(repeat));
         }
 
